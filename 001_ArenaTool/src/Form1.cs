@@ -1,0 +1,836 @@
+using ArenaTool.commom;
+using ArenaTool.oscFile;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using System;
+using System.Data;
+namespace ArenaTool
+{
+    using ArenaTool.MyControl;
+    using System.Net;
+    using System.Runtime.CompilerServices;
+    using System.Windows.Forms;
+
+    public partial class Form1 : Form
+    {
+        /// <summary>
+        /// Makes a value safe to embed inside a single-quoted SQL literal by doubling each quote,
+        /// so O'Neil becomes O''Neil. A null value becomes an empty literal rather than throwing.
+        /// </summary>
+        private static string sqlstr(string value)
+        {
+            return value == null ? "" : value.Replace("'", "''");
+        }
+
+        /// <summary>
+        /// Fills the clip tiles for the scene key mxvh[tabindex] and tells the video server what to
+        /// show. bmxvhao is used only when hasdj is set and the key is not an integer; it picks one
+        /// of the eight sub-scenes behind the radio buttons. Each tile's Progress is reset to 0 on
+        /// every call.
+        /// </summary>
+        private void loadvideo(int bmxvhao)
+        {
+            // There are two layouts. With hasdj, each scene has its own deck on the server.
+            // Without it, the scene is chosen through selectml. Each branch lays out the three
+            // tile arrays in its own way.
+            if (commom.config.hasdj)
+            {
+                // An integer key such as "3" names a numbered scene whose titles look like "3-05".
+                // Any other key uses sub-scenes whose titles carry no dash.
+                if (commom.commom.IsInteger(mxvh[tabindex]))
+                {
+                    this.panel15.Visible = false;
+                    // This is how many tile slots get filled. Scene "1" gets 32 slots:
+                    // vcontrol1[0..15] and vcontrol3[0..15]. Scenes 2 to 10 get 16 slots:
+                    // vcontrol1[0..7] and vcontrol3[0..7]. Every other number gets 8 slots, all in
+                    // vcontrol1.
+                    int num = 8;
+                    string mxst1 = this.mxvh[this.tabindex];
+                    int mxss = int.Parse(mxst1);
+                    if (mxst1 == "1")
+                    {
+                        num = 0x20;
+                        this.panel9.BringToFront();
+                    }
+                    else
+                    {
+                        this.flowLayoutPanel2.BringToFront();
+                        if (mxss > 1 && mxss < 11)
+                        {
+                            num = 0x10;
+                        }
+                    }
+                    DataTable table;
+                    if (mxst1 == "1")
+                    {
+                        // Only scene "1" drives layers 7 to 9. A set _kaiguan flag sends 0 so the
+                        // layer plays, and a cleared flag sends 1 so the layer is bypassed. These
+                        // messages go out before the tiles are loaded.
+                        if (this._kaiguan1)
+                        {
+                            sendoscToServer("/composition/layers/7/bypassed", 0f);
+                        }
+                        else
+                        {
+                            sendoscToServer("/composition/layers/7/bypassed", 1f);
+                        }
+                        if (this._kaiguan2)
+                        {
+                            sendoscToServer("/composition/layers/8/bypassed", 0f);
+                        }
+                        else
+                        {
+                            sendoscToServer("/composition/layers/8/bypassed", 1f);
+                        }
+                        if (this._kaiguan3)
+                        {
+                            sendoscToServer("/composition/layers/9/bypassed", 0f);
+                        }
+                        else
+                        {
+                            sendoscToServer("/composition/layers/9/bypassed", 1f);
+                        }
+                    }
+                    else if (mxss > 1 && mxss < 11)
+                    {
+                        // Scenes 2 to 10 use only the first 8 tiles of each array. The upper 8 are
+                        // hidden so tiles from an earlier, larger scene do not stay on screen.
+                        for (int i = 8; i < 0x10; i++)
+                        {
+                            this.vcontrol1[i].Visible = false;
+                            this.vcontrol3[i].Visible = false;
+                        }
+                    }
+                    else
+                    {
+                        // An 8-tile scene uses only vcontrol1[0..7], so the whole vcontrol3 group
+                        // is hidden as well.
+                        for (int j = 8; j < 0x10; j++)
+                        {
+                            this.vcontrol1[j].Visible = false;
+                        }
+                        for (int k = 0; k < 0x10; k++)
+                        {
+                            this.vcontrol3[k].Visible = false;
+                        }
+                    }
+                    // One query loads every clip row for this scene and login. Each slot below
+                    // then looks up its own row in memory by title.
+                    table = OleDbHelper.getTable("select * from video where type='" + sqlstr(mxst1) + "' and loginname='" + sqlstr(commom.config.loginname) + "'");
+                    // The loop always runs 32 times. Slots at or above num are left as they were,
+                    // so any hiding has to happen before this loop.
+                    for (int indexss = 0; indexss < 0x20; indexss++)
+                    {
+                        if (indexss < num)
+                        {
+                            if (mxst1 == "1")
+                            {
+                                if (indexss < 0x10)
+                                {
+                                    // The title key is the scene, a dash, and the 1-based slot
+                                    // number as two digits. Scene "3", slot index 9 gives "3-10".
+                                    string vabstn = this.mxvh[this.tabindex] + "-" + (indexss + 1).ToString("d2");
+                                    // When several rows share a title, only the first match is
+                                    // used.
+                                    DataRow[] rowsq = table.Select("title='" + vabstn + "'");
+                                    if (rowsq.Length != 0)
+                                    {
+                                        DataRow dr = rowsq[0];
+                                        vabstn = dr["title"].ToString();
+                                        // The xvhao and opacity columns must hold integer text.
+                                        // Anything else makes int.Parse throw, and the tiles after
+                                        // this one are not loaded.
+                                        this.vcontrol1[indexss].Xvhao = int.Parse(dr["xvhao"].ToString());
+                                        this.vcontrol1[indexss].Title = vabstn;
+                                        this.vcontrol1[indexss].Progress = 0;
+                                        this.vcontrol1[indexss].Visible = true;
+                                        this.vcontrol1[indexss].Opacity = int.Parse(dr["opacity"].ToString());
+                                        this.vcontrol1[indexss].Picpath = dr["picpath"].ToString();
+                                    }
+                                    else
+                                    {
+                                        // A slot with no row still shows up as a placeholder. It
+                                        // gets full opacity, no picture, the generated title, and
+                                        // Xvhao equal to the 1-based slot number.
+                                        this.vcontrol1[indexss].Opacity = 100;
+                                        this.vcontrol1[indexss].Xvhao = indexss + 1;
+                                        this.vcontrol1[indexss].Title = vabstn;
+                                        this.vcontrol1[indexss].Progress = 0;
+                                        this.vcontrol1[indexss].Picpath = "";
+                                        this.vcontrol1[indexss].Visible = true;
+                                    }
+                                }
+                                else
+                                {
+                                    // Slots 16 to 31 of scene "1" map onto vcontrol3[0..15]. Their
+                                    // titles keep counting on, so slot index 20 gives "1-21" in
+                                    // vcontrol3[4].
+                                    int ss = indexss - 0x10;
+                                    string vabstnrr = this.mxvh[this.tabindex] + "-" + (indexss + 1).ToString("d2");
+                                    DataRow[] rowsr = table.Select("title='" + vabstnrr + "'");
+                                    if (rowsr.Length != 0)
+                                    {
+                                        DataRow row = rowsr[0];
+                                        vabstnrr = row["title"].ToString();
+                                        this.vcontrol3[ss].Xvhao = int.Parse(row["xvhao"].ToString());
+                                        this.vcontrol3[ss].Title = vabstnrr;
+                                        this.vcontrol3[ss].Progress = 0;
+                                        this.vcontrol3[ss].Visible = true;
+                                        this.vcontrol3[ss].Opacity = int.Parse(row["opacity"].ToString());
+                                        this.vcontrol3[ss].Picpath = row["picpath"].ToString();
+                                    }
+                                    else
+                                    {
+                                        this.vcontrol3[ss].Opacity = 100;
+                                        this.vcontrol3[ss].Xvhao = indexss + 1;
+                                        this.vcontrol3[ss].Title = vabstnrr;
+                                        this.vcontrol3[ss].Progress = 0;
+                                        this.vcontrol3[ss].Picpath = "";
+                                        this.vcontrol3[ss].Visible = true;
+                                    }
+                                }
+                            }
+                            else if (mxss > 1 && mxss < 11)
+                            {
+                                if (indexss < 8)
+                                {
+                                    string vabstnt = this.mxvh[this.tabindex] + "-" + (indexss + 1).ToString("d2");
+                                    DataRow[] rows = table.Select("title='" + vabstnt + "'");
+                                    if ( rows.Length != 0)
+                                    {
+                                        DataRow dr =  rows[0];
+                                        vabstnt = dr["title"].ToString();
+                                        this.vcontrol1[indexss].Xvhao = int.Parse(dr["xvhao"].ToString());
+                                        this.vcontrol1[indexss].Title = vabstnt;
+                                        this.vcontrol1[indexss].Progress = 0;
+                                        this.vcontrol1[indexss].Visible = true;
+                                        this.vcontrol1[indexss].Opacity = int.Parse(dr["opacity"].ToString());
+                                        this.vcontrol1[indexss].Picpath = dr["picpath"].ToString();
+                                    }
+                                    else
+                                    {
+                                        this.vcontrol1[indexss].Opacity = 100;
+                                        this.vcontrol1[indexss].Xvhao = indexss + 1;
+                                        this.vcontrol1[indexss].Title = vabstnt;
+                                        this.vcontrol1[indexss].Progress = 0;
+                                        this.vcontrol1[indexss].Picpath = "";
+                                        this.vcontrol1[indexss].Visible = true;
+                                    }
+                                }
+                                else
+                                {
+                                    // For scenes 2 to 10, slots 8 to 15 map onto vcontrol3[0..7].
+                                    // Scene "4", slot index 10 gives "4-11" in vcontrol3[2].
+                                    int ss = indexss - 8;
+                                    string vabstnrr = this.mxvh[this.tabindex] + "-" + (indexss + 1).ToString("d2");
+                                    DataRow[] rowsr = table.Select("title='" + vabstnrr + "'");
+                                    if (rowsr.Length != 0)
+                                    {
+                                        DataRow row = rowsr[0];
+                                        vabstnrr = row["title"].ToString();
+                                        this.vcontrol3[ss].Xvhao = int.Parse(row["xvhao"].ToString());
+                                        this.vcontrol3[ss].Title = vabstnrr;
+                                        this.vcontrol3[ss].Progress = 0;
+                                        this.vcontrol3[ss].Visible = true;
+                                        this.vcontrol3[ss].Opacity = int.Parse(row["opacity"].ToString());
+                                        this.vcontrol3[ss].Picpath = row["picpath"].ToString();
+                                    }
+                                    else
+                                    {
+                                        this.vcontrol3[ss].Opacity = 100;
+                                        this.vcontrol3[ss].Xvhao = indexss + 1;
+                                        this.vcontrol3[ss].Title = vabstnrr;
+                                        this.vcontrol3[ss].Progress = 0;
+                                        this.vcontrol3[ss].Picpath = "";
+                                        this.vcontrol3[ss].Visible = true;
+                                    }
+                                }
+
+                            }
+                            else
+                            {
+                                string vabstn = this.mxvh[this.tabindex] + "-" + (indexss + 1).ToString("d2");
+                                DataRow[] rowqs = table.Select("title='" + vabstn + "'");
+                                if (rowqs.Length != 0)
+                                {
+                                    DataRow dr = rowqs[0];
+                                    vabstn = dr["title"].ToString();
+                                    this.vcontrol1[indexss].Xvhao = int.Parse(dr["xvhao"].ToString());
+                                    this.vcontrol1[indexss].Title = vabstn;
+                                    this.vcontrol1[indexss].Progress = 0;
+                                    this.vcontrol1[indexss].Visible = true;
+                                    this.vcontrol1[indexss].Opacity = int.Parse(dr["opacity"].ToString());
+                                    this.vcontrol1[indexss].Picpath = dr["picpath"].ToString();
+                                }
+                                else
+                                {
+                                    this.vcontrol1[indexss].Opacity = 100;
+                                    this.vcontrol1[indexss].Xvhao = indexss + 1;
+                                    this.vcontrol1[indexss].Title = vabstn;
+                                    this.vcontrol1[indexss].Progress = 0;
+                                    this.vcontrol1[indexss].Picpath = "";
+                                    this.vcontrol1[indexss].Visible = true;
+                                }
+                            }
+                        }
+                    }
+                    // A server IP that is empty or all spaces skips every OSC message, but the
+                    // tiles are still loaded.
+                    if (commom.config.serverIp.Replace(" ", "") != "")
+                    {
+                        string ipqzm = commom.config.serverIp.Replace(".", "") + commom.config.arenaOSCport;
+                        if (!commom.config.cshosc.Contains(ipqzm))
+                        {
+                            // The key is recorded only after CreateClient returns. If
+                            // IPAddress.Parse throws on a malformed IP, nothing is cached and the
+                            // next call tries again.
+                            OSCManage.OnInstance().CreateClient(ipqzm, IPAddress.Parse(commom.config.serverIp), commom.config.arenaOSCport);
+                            commom.config.cshosc.Add(ipqzm);
+                        }
+                        // Numbered scenes use deck tabindex + 85, so tab 0 selects deck 85 and tab
+                        // 3 selects deck 88.
+                        int newdeckindex = tabindex + 85;
+                        sendMsgMusic("closexunhuan");
+                        OSCManage.OnInstance().OSCSendMessage<float>(ipqzm, "/composition/decks/" + newdeckindex + "/select", 1);
+                        // Column 1 is connected only after the deck select and the pause. This
+                        // order makes the connect follow the deck switch.
+                        Delays(50);
+                        OSCManage.OnInstance().OSCSendMessage<float>(ipqzm, "/composition/columns/1/connect",1);
+                    }
+                }
+                else
+                {
+                    // Sub-scene mode shows panel15. The eight radio buttons are named after the
+                    // scene key plus 1 to 8, so key "C" gives "C1" to "C8".
+                    this.panel15.Visible = true;
+                    string vabst = this.mxvh[this.tabindex];
+                    this.radioButton4.Text = vabst + "1";
+                    this.radioButton5.Text = vabst + "2";
+                    this.radioButton6.Text = vabst + "3";
+                    this.radioButton7.Text = vabst + "4";
+                    this.radioButton8.Text = vabst + "5";
+                    this.radioButton9.Text = vabst + "6";
+                    this.radioButton10.Text = vabst + "7";
+                    this.radioButton11.Text = vabst + "8";
+                    // Sub-scenes always have 16 tiles, 8 in vcontrol1 and 8 in vcontrol3, so the
+                    // upper halves of both arrays are hidden.
+                    for (int indexs = 8; indexs < 0x10; indexs++)
+                    {
+                        this.vcontrol1[indexs].Visible = false;
+                        this.vcontrol3[indexs].Visible = false;
+                    }
+                    this.flowLayoutPanel2.BringToFront();
+                    // The sub-scene type is the key followed by bmxvhao. Key "C" with bmxvhao 3
+                    // gives type "C3", and its tile titles run "C301" to "C316" with no dash.
+                    string vabstr = this.mxvh[this.tabindex] + bmxvhao;
+                    DataTable tables = OleDbHelper.getTable("select * from video where type='" + sqlstr(vabstr) + "' and loginname='" + sqlstr(commom.config.loginname) + "'");
+                    for (int indext = 0; indext < 0x10; indext++)
+                    {
+                        if (indext < 8)
+                        {
+                            string ti = vabstr + (indext + 1).ToString("d2");
+                            DataRow[] rowsw = tables.Select("title='" + ti + "'");
+                            if (rowsw.Length != 0)
+                            {
+                                DataRow dr = rowsw[0];
+                                ti = dr["title"].ToString();
+                                this.vcontrol1[indext].Xvhao = int.Parse(dr["xvhao"].ToString());
+                                this.vcontrol1[indext].Title = ti;
+                                this.vcontrol1[indext].Progress = 0;
+                                this.vcontrol1[indext].Visible = true;
+                                this.vcontrol1[indext].Opacity = int.Parse(dr["opacity"].ToString());
+                                this.vcontrol1[indext].Picpath = dr["picpath"].ToString();
+                            }
+                            else
+                            {
+                                this.vcontrol1[indext].Opacity = 100;
+                                this.vcontrol1[indext].Xvhao = indext + 1;
+                                this.vcontrol1[indext].Title = ti;
+                                this.vcontrol1[indext].Progress = 0;
+                                this.vcontrol1[indext].Picpath = "";
+                                this.vcontrol1[indext].Visible = true;
+                            }
+                            
+                        }
+                        else
+                        {
+                            int ss =indext - 8;
+                            string ti = vabstr + (indext + 1).ToString("d2");
+                            DataRow[] rowsw = tables.Select("title='" + ti + "'");
+                            if (rowsw.Length != 0)
+                            {
+                                DataRow dr = rowsw[0];
+                                ti = dr["title"].ToString();
+                                this.vcontrol3[ss].Xvhao = int.Parse(dr["xvhao"].ToString());
+                                this.vcontrol3[ss].Title = ti;
+                                this.vcontrol3[ss].Progress = 0;
+                                this.vcontrol3[ss].Visible = true;
+                                this.vcontrol3[ss].Opacity = int.Parse(dr["opacity"].ToString());
+                                this.vcontrol3[ss].Picpath = dr["picpath"].ToString();
+                            }
+                            else
+                            {
+                                this.vcontrol3[ss].Opacity = 100;
+                                this.vcontrol3[ss].Xvhao = indext + 1;
+                                this.vcontrol3[ss].Title = ti;
+                                this.vcontrol3[ss].Progress = 0;
+                                this.vcontrol3[ss].Picpath = "";
+                                this.vcontrol3[ss].Visible = true;
+                            }
+                        }
+                       
+                    }
+                    if (commom.config.serverIp.Replace(" ", "") != "")
+                    {
+                        string ipqzmw = commom.config.serverIp.Replace(".", "") + commom.config.arenaOSCport;
+                        if (!commom.config.cshosc.Contains(ipqzmw))
+                        {
+                            OSCManage.OnInstance().CreateClient(ipqzmw, IPAddress.Parse(commom.config.serverIp), commom.config.arenaOSCport);
+                            commom.config.cshosc.Add(ipqzmw);
+                        }
+                        sendMsgMusic("closexunhuan");
+                        // The sub-scene deck is tabindex * 8 + bmxvhao. Tab 2 with sub-scene 3
+                        // selects deck 19.
+                        int newdeckindex = tabindex * 8+bmxvhao;
+                        OSCManage.OnInstance().OSCSendMessage<float>(ipqzmw, "/composition/decks/" + newdeckindex + "/select", 1);
+                        Delays(50);
+                        OSCManage.OnInstance().OSCSendMessage<float>(ipqzmw, "/composition/columns/1/connect",1);
+                    }
+                }
+            }
+            else
+            {
+                // Without hasdj, a numbered scene fills vcontrol1 from type mxvh and vcontrol3
+                // from type "B" + mxvh. vcontrol2 is not used here.
+                if (commom.commom.IsInteger(this.mxvh[this.tabindex]))
+                {
+                    // The four side labels are rewritten to match the groups this layout shows.
+                    this.label64.Text = "背";
+                    this.label65.Text = "景";
+                    this.label66.Text = "";
+                    this.label67.Text = "";
+                    // Scene "1" fills 16 vcontrol1 slots and every other numbered scene fills 8.
+                    // The rest of the 32 slots are hidden inside the loop.
+                    int num2 = 8;
+                    string mxst2 = this.mxvh[this.tabindex];
+                    string mydyd = "B" + this.mxvh[this.tabindex];
+                    if (mxst2 == "1")
+                    {
+                        num2 = 0x10;
+                        this.panel9.BringToFront();
+                        if (this._kaiguan1)
+                        {
+                            sendoscToServer("/composition/layers/7/bypassed", 0f);
+                        }
+                        else
+                        {
+                            sendoscToServer("/composition/layers/7/bypassed", 1f);
+                        }
+                        if (this._kaiguan2)
+                        {
+                            sendoscToServer("/composition/layers/8/bypassed", 0f);
+                        }
+                        else
+                        {
+                            sendoscToServer("/composition/layers/8/bypassed", 1f);
+                        }
+                        if (this._kaiguan3)
+                        {
+                            sendoscToServer("/composition/layers/9/bypassed", 0f);
+                        }
+                        else
+                        {
+                            sendoscToServer("/composition/layers/9/bypassed", 1f);
+                        }
+                    }
+                    else
+                    {
+                        this.flowLayoutPanel2.BringToFront();
+                    }
+                    DataTable table = OleDbHelper.getTable("select * from video where type='" + sqlstr(mxst2) + "' and loginname='" + sqlstr(commom.config.loginname) + "'");
+                    for (int indexs = 0; indexs < 0x20; indexs++)
+                    {
+                        if (indexs < num2)
+                        {
+                            string vabst = this.mxvh[this.tabindex] + "-" + (indexs + 1).ToString("d2");
+                            DataRow[] rows = table.Select("title='" + vabst + "'");
+                            if (rows.Length != 0)
+                            {
+                                DataRow dr = rows[0];
+                                vabst = dr["title"].ToString();
+                                this.vcontrol1[indexs].Xvhao = int.Parse(dr["xvhao"].ToString());
+                                this.vcontrol1[indexs].Title = vabst;
+                                this.vcontrol1[indexs].Progress = 0;
+                                this.vcontrol1[indexs].Visible = true;
+                                this.vcontrol1[indexs].Opacity = int.Parse(dr["opacity"].ToString());
+                                this.vcontrol1[indexs].Picpath = dr["picpath"].ToString();
+                            }
+                            else
+                            {
+                                this.vcontrol1[indexs].Opacity = 100;
+                                this.vcontrol1[indexs].Xvhao = indexs + 1;
+                                this.vcontrol1[indexs].Title = vabst;
+                                this.vcontrol1[indexs].Progress = 0;
+                                this.vcontrol1[indexs].Picpath = "";
+                                this.vcontrol1[indexs].Visible = true;
+                            }
+                        }
+                        else
+                        {
+                            this.vcontrol1[indexs].Visible = false;
+                        }
+                    }
+                    // Only the sub-scene layout below uses vcontrol2, so all of it is hidden for
+                    // numbered scenes.
+                    for (int indexss = 0; indexss < 0x20; indexss++)
+                    {
+                        this.vcontrol2[indexss].Visible = false;
+                    }
+                    // The B rows are a separate type, but their titles keep the scene's own
+                    // numbering. They continue after the vcontrol1 tiles.
+                    DataTable table2 = OleDbHelper.getTable("select * from video where type='" + sqlstr(mydyd) + "' and loginname='" + sqlstr(commom.config.loginname) + "'");
+                    for (int i = 0; i < 0x10; i++)
+                    {
+                        if (i < 8)
+                        {
+                            // The B tiles pick up where vcontrol1 stops. A scene with 8 tiles
+                            // gives "3-09" to "3-16". Scene "1" has 16 tiles, so its B tiles run
+                            // "1-17" to "1-24".
+                            string mvabst = mxst2 + "-" + (i + 9).ToString("d2");
+                            if (mydyd == "B1")
+                            {
+                                mvabst = mxst2 + "-" + (i + 0x11).ToString("d2");
+                            }
+                            DataRow[] rows = table2.Select("title='" + mvabst + "'");
+                            if (rows.Length != 0)
+                            {
+                                DataRow dr = rows[0];
+                                mvabst = dr["title"].ToString();
+                                this.vcontrol3[i].Xvhao = int.Parse(dr["xvhao"].ToString());
+                                this.vcontrol3[i].Title = mvabst;
+                                this.vcontrol3[i].Progress = 0;
+                                this.vcontrol3[i].Visible = true;
+                                this.vcontrol3[i].Opacity = int.Parse(dr["opacity"].ToString());
+                                this.vcontrol3[i].Picpath = dr["picpath"].ToString();
+                            }
+                            else
+                            {
+                                this.vcontrol3[i].Opacity = 100;
+                                // The placeholder Xvhao matches the number in its title, so "1-17"
+                                // gets 17 and "3-09" gets 9.
+                                if (mydyd == "B1")
+                                {
+                                    this.vcontrol3[i].Xvhao = i + 0x11;
+                                }
+                                else
+                                {
+                                    this.vcontrol3[i].Xvhao = i + 9;
+                                }
+                                this.vcontrol3[i].Title = mvabst;
+                                this.vcontrol3[i].Progress = 0;
+                                this.vcontrol3[i].Picpath = "";
+                                this.vcontrol3[i].Visible = true;
+                            }
+                        }
+                        else
+                        {
+                            // Only the first 8 B tiles are used, so vcontrol3[8..15] are hidden.
+                            this.vcontrol3[i].Visible = false;
+                        }
+                    }
+                }
+                else
+                {
+                    // Without hasdj, a non-numeric scene shows three groups. Type key + "A" fills
+                    // all 32 vcontrol1 tiles, type key fills all 32 vcontrol2 tiles, and type key
+                    // + "B" fills 16 vcontrol3 tiles.
+                    this.label64.Text = "特";
+                    this.label65.Text = "效";
+                    this.label66.Text = "背";
+                    this.label67.Text = "景";
+                    this.flowLayoutPanel2.BringToFront();
+                    string myxt = this.mxvh[this.tabindex] + "A";
+                    string myxd = this.mxvh[this.tabindex];
+                    string mybd = this.mxvh[this.tabindex] + "B";
+                    DataTable tablet = OleDbHelper.getTable("select * from video where type='" + sqlstr(myxt) + "' and loginname='" + sqlstr(commom.config.loginname) + "'");
+                    for (int indext = 0; indext < 0x20; indext++)
+                    {
+                        // Key "C" gives the titles "CA01" to "CA32" here, "C01" to "C32" in
+                        // vcontrol2, and "CB01" to "CB16" in vcontrol3.
+                        string vabsstw = myxt + (indext + 1).ToString("d2");
+                        DataRow[] rowsw =  tablet.Select("title='" + vabsstw + "'");
+                        if (rowsw.Length != 0)
+                        {
+                            DataRow dr = rowsw[0];
+                            vabsstw = dr["title"].ToString();
+                            this.vcontrol1[indext].Xvhao = int.Parse(dr["xvhao"].ToString());
+                            this.vcontrol1[indext].Title = vabsstw;
+                            this.vcontrol1[indext].Progress = 0;
+                            this.vcontrol1[indext].Visible = true;
+                            this.vcontrol1[indext].Opacity = int.Parse(dr["opacity"].ToString());
+                            this.vcontrol1[indext].Picpath = dr["picpath"].ToString();
+                        }
+                        else
+                        {
+                            this.vcontrol1[indext].Opacity = 100;
+                            // Each group restarts its placeholder Xvhao at 1. Xvhao alone does not
+                            // tell which group a tile belongs to.
+                            this.vcontrol1[indext].Xvhao = indext + 1;
+                            this.vcontrol1[indext].Title = vabsstw;
+                            this.vcontrol1[indext].Progress = 0;
+                            this.vcontrol1[indext].Picpath = "";
+                            this.vcontrol1[indext].Visible = true;
+                        }
+                    }
+                    DataTable table = OleDbHelper.getTable("select * from video where type='" + sqlstr(myxd) + "' and loginname='" + sqlstr(commom.config.loginname) + "'");
+                     for (int indexss = 0; indexss < 0x20; indexss++)
+                    {
+                        string vabsstObs = myxd + (indexss + 1).ToString("d2");
+                        DataRow[] rows = table.Select("title='" + vabsstObs + "'");
+                        if (rows.Length != 0)
+                        {
+                            DataRow rowzrsdf = rows[0];
+                            vabsstObs = rowzrsdf["title"].ToString();
+                            this.vcontrol2[indexss].Xvhao = int.Parse(rowzrsdf["xvhao"].ToString());
+                            this.vcontrol2[indexss].Title = vabsstObs;
+                            this.vcontrol2[indexss].Progress = 0;
+                            this.vcontrol2[indexss].Visible = true;
+                            this.vcontrol2[indexss].Opacity = int.Parse(rowzrsdf["opacity"].ToString());
+                            this.vcontrol2[indexss].Picpath = rowzrsdf["picpath"].ToString();
+                        }
+                        else
+                        {
+                            this.vcontrol2[indexss].Opacity = 100;
+                            this.vcontrol2[indexss].Xvhao = indexss + 1;
+                            this.vcontrol2[indexss].Title = vabsstObs;
+                            this.vcontrol2[indexss].Progress = 0;
+                            this.vcontrol2[indexss].Picpath = "";
+                            this.vcontrol2[indexss].Visible = true;
+                        }
+                    }
+                    DataTable table2 = OleDbHelper.getTable("select * from video where type='" + sqlstr(mybd) + "' and loginname='" + sqlstr(commom.config.loginname) + "'");
+                    for (int i = 0; i < 0x10; i++)
+                    {
+                        string vabsstRw = mybd + (i + 1).ToString("d2");
+                        DataRow[] rows = table2.Select("title='" + vabsstRw + "'");
+                        if (rows.Length != 0)
+                        {
+                            DataRow uySD = rows[0];
+                            vabsstRw = uySD["title"].ToString();
+                            this.vcontrol3[i].Xvhao = int.Parse(uySD["xvhao"].ToString());
+                            this.vcontrol3[i].Title = vabsstRw;
+                            this.vcontrol3[i].Progress = 0;
+                            this.vcontrol3[i].Visible = true;
+                            this.vcontrol3[i].Opacity = int.Parse(uySD["opacity"].ToString());
+                            this.vcontrol3[i].Picpath = uySD["picpath"].ToString();
+                        }
+                        else
+                        {
+                            this.vcontrol3[i].Opacity = 100;
+                            this.vcontrol3[i].Xvhao = i + 1;
+                            this.vcontrol3[i].Title = vabsstRw;
+                            this.vcontrol3[i].Progress = 0;
+                            this.vcontrol3[i].Picpath = "";
+                            this.vcontrol3[i].Visible = true;
+                        }
+                    }
+                }
+                // Both non-hasdj layouts end by telling the server which scene to show. In this
+                // path the tiles are loaded first.
+                this.selectml();
+            }
+        }
+        /// <summary>
+        /// Makes sure clients exist for both OSC ports on the server, then switches what is shown.
+        /// Nothing is sent when the server IP is empty or all spaces.
+        /// </summary>
+        private void selectml()
+        {
+            if (commom.config.serverIp.Replace(" ", "") != "")
+            {
+                
+                string ipqzm = commom.config.serverIp.Replace(".", "") + commom.config.arenaOSCport;
+                if (!commom.config.cshosc.Contains(ipqzm))
+                {
+                    OSCManage.OnInstance().CreateClient(ipqzm, IPAddress.Parse(commom.config.serverIp), commom.config.arenaOSCport);
+                    commom.config.cshosc.Add(ipqzm);
+                }
+                // The second port gets its own client key, so "1921681107000" and "1921681107001"
+                // sit side by side in cshosc.
+                string ipqzmd = commom.config.serverIp.Replace(".", "") + commom.config.arenaOSCport1;
+                if (!commom.config.cshosc.Contains(ipqzmd))
+                {
+                    OSCManage.OnInstance().CreateClient(ipqzmd, IPAddress.Parse(commom.config.serverIp), commom.config.arenaOSCport1);
+                    commom.config.cshosc.Add(ipqzmd);
+                }
+                // With hasdj this always goes back to deck 1 on the first port. The tab is not
+                // used.
+                if (commom.config.hasdj) { 
+                    OSCManage.OnInstance().OSCSendMessage<float>(ipqzm, "/composition/decks/1/select", 1f);
+                     Delays(50);
+                     OSCManage.OnInstance().OSCSendMessage<float>(ipqzm, "/composition/columns/1/connect", 1f);
+                }
+                else { 
+                    // The scene number is 1-based and sent as a float, so tab 0 sends 1.0 and tab
+                    // 4 sends 5.0.
+                    float sindex = tabindex + 1;
+                    OSCManage.OnInstance().OSCSendMessage<float>(ipqzmd, "/scene",sindex);
+                }
+
+            }
+        }
+
+        /// <summary>
+        /// Records which tile was clicked. With hasdj, it also starts the matching clip on the
+        /// server. Without hasdj, no message is sent.
+        /// </summary>
+        private void videoClick(Control cl)
+        {
+            // cl must be a VideoControl, or the cast throws before anything is recorded.
+            VideoControl vttv = (VideoControl)cl;
+            this.selecttitle = vttv.Title;
+            // selectindex is 0-based, so a tile with Xvhao 5 gives selectindex 4.
+            this.selectindex = vttv.Xvhao - 1;
+            if (commom.config.hasdj)
+            {
+                int since = 0;
+                // The tab decides the layer pair and the split point. Tabs below 12 use layers 4
+                // and 5, split at 9. Tab 12 uses layers 1 and 2, split at 17. Tabs 13 to 21 use
+                // layers 1 and 2, split at 9. Tabs above 21 send only titles below 9, to layer 1.
+                if (this.tabindex < 12)
+                {
+                    // The clip number is read from the third character of the title onward. "3-12"
+                    // gives 12, and "C305" gives 5. A title shorter than three characters, or one
+                    // with no number after its first two characters, throws here.
+                    int vabt = int.Parse(this.selecttitle.Substring(2));
+                    if (vabt < 9)
+                    {
+                        since = 4;
+                        if (commom.config.serverIp.Replace(" ", "") != "")
+                        {
+                            string ipa = commom.config.serverIp.Replace(".", "") + commom.config.arenaOSCport;
+                            if (!commom.config.cshosc.Contains(ipa))
+                            {
+                                OSCManage.OnInstance().CreateClient(ipa, IPAddress.Parse(commom.config.serverIp), commom.config.arenaOSCport);
+                                commom.config.cshosc.Add(ipa);
+                            }
+                            int newvabt = vabt;
+                            OSCManage.OnInstance().OSCSendMessage<float>(ipa, "/composition/layers/" + since.ToString() + "/clips/" + newvabt.ToString() + "/connect", 1f);
+                        }
+                    }
+                    else
+                    {
+                        since = 5;
+                        if (commom.config.serverIp.Replace(" ", "") != "")
+                        {
+                            string ipr = commom.config.serverIp.Replace(".", "") + commom.config.arenaOSCport;
+                            if (!commom.config.cshosc.Contains(ipr))
+                            {
+                                OSCManage.OnInstance().CreateClient(ipr, IPAddress.Parse(commom.config.serverIp), commom.config.arenaOSCport);
+                                commom.config.cshosc.Add(ipr);
+                            }
+                            // The second layer restarts its clip numbers at 1. Title "3-12"
+                            // connects clip 4 on layer 5.
+                            int newvabt = vabt - 8;
+                            OSCManage.OnInstance().OSCSendMessage<float>(ipr, "/composition/layers/" + since.ToString() + "/clips/" + newvabt.ToString() + "/connect", 1f);
+                        }
+                    }
+                }
+                else if (this.tabindex == 12)
+                {
+                    int vabt = int.Parse(this.selecttitle.Substring(2));
+                    if (vabt < 17)
+                    {
+                        since = 1;
+                        if (commom.config.serverIp.Replace(" ", "") != "")
+                        {
+                            string ipa = commom.config.serverIp.Replace(".", "") + commom.config.arenaOSCport;
+                            if (!commom.config.cshosc.Contains(ipa))
+                            {
+                                OSCManage.OnInstance().CreateClient(ipa, IPAddress.Parse(commom.config.serverIp), commom.config.arenaOSCport);
+                                commom.config.cshosc.Add(ipa);
+                            }
+                            int newvabt = vabt;
+                            OSCManage.OnInstance().OSCSendMessage<float>(ipa, "/composition/layers/" + since.ToString() + "/clips/" + newvabt.ToString() + "/connect", 1f);
+                        }
+                    }
+                    else
+                    {
+                        since = 2;
+                        if (commom.config.serverIp.Replace(" ", "") != "")
+                        {
+                            string ipr = commom.config.serverIp.Replace(".", "") + commom.config.arenaOSCport;
+                            if (!commom.config.cshosc.Contains(ipr))
+                            {
+                                OSCManage.OnInstance().CreateClient(ipr, IPAddress.Parse(commom.config.serverIp), commom.config.arenaOSCport);
+                                commom.config.cshosc.Add(ipr);
+                            }
+                            // Tab 12 puts 16 clips on each layer, so "1-20" connects clip 4 on
+                            // layer 2.
+                            int newvabt = vabt - 16;
+                            OSCManage.OnInstance().OSCSendMessage<float>(ipr, "/composition/layers/" + since.ToString() + "/clips/" + newvabt.ToString() + "/connect", 1f);
+                        }
+                    }
+                }
+                else if (this.tabindex > 12 && this.tabindex < 22)
+                {
+                    int vabt = int.Parse(this.selecttitle.Substring(2));
+                    if (vabt < 9)
+                    {
+                        since = 1;
+                        if (commom.config.serverIp.Replace(" ", "") != "")
+                        {
+                            string ipa = commom.config.serverIp.Replace(".", "") + commom.config.arenaOSCport;
+                            if (!commom.config.cshosc.Contains(ipa))
+                            {
+                                OSCManage.OnInstance().CreateClient(ipa, IPAddress.Parse(commom.config.serverIp), commom.config.arenaOSCport);
+                                commom.config.cshosc.Add(ipa);
+                            }
+                            int newvabt = vabt;
+                            OSCManage.OnInstance().OSCSendMessage<float>(ipa, "/composition/layers/" + since.ToString() + "/clips/" + newvabt.ToString() + "/connect", 1f);
+                        }
+                    }
+                    else
+                    {
+                        since = 2;
+                        if (commom.config.serverIp.Replace(" ", "") != "")
+                        {
+                            string ipr = commom.config.serverIp.Replace(".", "") + commom.config.arenaOSCport;
+                            if (!commom.config.cshosc.Contains(ipr))
+                            {
+                                OSCManage.OnInstance().CreateClient(ipr, IPAddress.Parse(commom.config.serverIp), commom.config.arenaOSCport);
+                                commom.config.cshosc.Add(ipr);
+                            }
+                            // Title "C312" connects clip 4 on layer 2.
+                            int newvabt = vabt - 8;
+                            OSCManage.OnInstance().OSCSendMessage<float>(ipr, "/composition/layers/" + since.ToString() + "/clips/" + newvabt.ToString() + "/connect", 1f);
+                        }
+                    }
+                }
+                else if (this.tabindex > 21)
+                {
+                    int vabt = int.Parse(this.selecttitle.Substring(2));
+                    // There is no second-layer branch here, so for these tabs a title of 9 or
+                    // above sends nothing.
+                    if (vabt < 9)
+                    {
+                        since = 1;
+                        if (commom.config.serverIp.Replace(" ", "") != "")
+                        {
+                            string ipa = commom.config.serverIp.Replace(".", "") + commom.config.arenaOSCport;
+                            if (!commom.config.cshosc.Contains(ipa))
+                            {
+                                OSCManage.OnInstance().CreateClient(ipa, IPAddress.Parse(commom.config.serverIp), commom.config.arenaOSCport);
+                                commom.config.cshosc.Add(ipa);
+                            }
+                            int newvabt = vabt;
+                            OSCManage.OnInstance().OSCSendMessage<float>(ipa, "/composition/layers/" + since.ToString() + "/clips/" + newvabt.ToString() + "/connect", 1f);
+                        }
+                    }
+                }
+            }
+        }
+        
+    }
+
+}
