@@ -5,17 +5,11 @@ using System.Windows.Forms;
 using System.Net;
 using System.Net.NetworkInformation;
 
-using ziguLibrary;
-using ProjectDataStructure;
 using System.Drawing.Drawing2D;
-using DevExpress.Skins;
-using DevComponents.DotNetBar;
 using System.Management;
 using System.Security.Cryptography;
-using ArenaTool.equipment;
 using ArenaTool.commom;
 using ArenaTool.oscFile;
-using ArenaTool.screenChange;
 
 
 
@@ -120,7 +114,7 @@ namespace ArenaTool
                 returnid = "";
                 //先设置当前要连接的服务地址
                 config.serverIp = iptextBox.Text;
-                string getlocalip = getIPAddress();
+                string getlocalip = new commom.commom().getIPAddress();
 
                 //先请求服务端的返回ID
                 sendMsgMusic("getid" + getlocalip);

@@ -1,11 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.XtraEditors.Controls;
 using System.Net;
 using System.Diagnostics.CodeAnalysis;
 using ArenaTool.commom;
-using ziguLibrary.Controller;
 
 namespace ArenaTool
 {

@@ -1,9 +1,14 @@
 using ArenaTool.commom;
 using ArenaTool.oscFile;
-using DevExpress.XtraBars;
-using DevExpress.XtraEditors;
+using libBase.Controls;
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Data.OleDb;
+using System.IO;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 namespace ArenaTool
 {
     using ArenaTool.MyControl;
@@ -13,6 +18,221 @@ namespace ArenaTool
 
     public partial class Form1 : Form
     {
+        /// <summary>
+        /// 场景列表: 0-11 数字场景, 12 为场景"1", 13-21 字母场景
+        /// </summary>
+        private string[] mxvh = { "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12", "13", "1", "A", "B", "C", "D", "E", "F", "G", "H", "I", "J" };
+        private int tabindex = 0;
+        private TabSelect[] tabs;
+        private VideoControl[] vcontrol1 = new VideoControl[32];
+        private VideoControl[] vcontrol2 = new VideoControl[32];
+        private VideoControl[] vcontrol3 = new VideoControl[16];
+        private bool _kaiguan1;
+        private bool _kaiguan2;
+        private bool _kaiguan3;
+        /// <summary>
+        /// 为 false 时滑块的 ValueChanged 不发送
+        /// </summary>
+        private bool fasongsj = true;
+        private string selecttitle = "";
+        private int selectindex;
+        private volatile bool hasreturn;
+        private string returnid = "";
+        private string freerl = "";
+        private string sReturn = "";
+        private bool serveropen;
+        private bool serverConnect;
+        /// <summary>
+        /// 发送命令并接收服务端回复的UDP套接字
+        /// </summary>
+        private UdpClient musicClient = new UdpClient(0);
+        private static readonly string ipFile = Path.Combine(Application.StartupPath, "ip.txt");
+
+        public Form1()
+        {
+            InitializeComponent();
+            this.tabs = new TabSelect[this.mxvh.Length];
+            for (int i = 0; i < this.mxvh.Length; i++)
+            {
+                this.tabs[i] = new TabSelect();
+                this.tabs[i].Title = this.mxvh[i];
+                this.tabs[i].Bianhao = i;
+                this.tabs[i].TabClick += new TabSelect.TabClickHandle(this.tabSelect_TabClick);
+                this.flowLayoutPanel1.Controls.Add(this.tabs[i]);
+            }
+            for (int i = 0; i < 0x20; i++)
+            {
+                this.vcontrol1[i] = addVideo();
+            }
+            for (int i = 0; i < 0x20; i++)
+            {
+                this.vcontrol2[i] = addVideo();
+            }
+            for (int i = 0; i < 0x10; i++)
+            {
+                this.vcontrol3[i] = addVideo();
+            }
+            if (File.Exists(ipFile))
+            {
+                List<string> lines = commom.commom.Readtxt(ipFile);
+                if (lines.Count > 0)
+                {
+                    this.iptextBox.Text = lines[0];
+                }
+            }
+            this.musicClient.Client.ReceiveTimeout = 500;
+            Thread receiveThread = new Thread(new ThreadStart(this.receiveMusic));
+            receiveThread.IsBackground = true;
+            receiveThread.Start();
+            tabSelect_TabClick(this.tabs[0], new EventArgs());
+            this.Mainpanel.BringToFront();
+        }
+
+        /// <summary>
+        /// 创建一个隐藏的视频块, 放入 flowLayoutPanel2
+        /// </summary>
+        private VideoControl addVideo()
+        {
+            VideoControl tile = new VideoControl();
+            tile.Visible = false;
+            tile.videoClick += delegate { this.videoClick(tile); };
+            this.flowLayoutPanel2.Controls.Add(tile);
+            return tile;
+        }
+
+        private void tabSelect_TabClick(object sender, EventArgs e)
+        {
+            TabSelect tab = (TabSelect)sender;
+            this.tabindex = tab.Bianhao;
+            foreach (TabSelect t in this.tabs)
+            {
+                t.Bselect = t == tab;
+            }
+            this.flowLayoutPanel2.BringToFront();
+            if (this.radioButton4.Checked)
+            {
+                loadvideo(1);
+            }
+            else
+            {
+                this.radioButton4.Checked = true;
+            }
+        }
+
+        /// <summary>
+        /// 选中的子场景 1-8 (radioButton4-11)
+        /// </summary>
+        private int selectedSubScene()
+        {
+            RadioButton[] buttons = { radioButton4, radioButton5, radioButton6, radioButton7, radioButton8, radioButton9, radioButton10, radioButton11 };
+            for (int i = 0; i < buttons.Length; i++)
+            {
+                if (buttons[i].Checked)
+                {
+                    return i + 1;
+                }
+            }
+            return 1;
+        }
+
+        /// <summary>
+        /// 发送命令到服务端 serverIp:musicport
+        /// </summary>
+        private void sendMsgMusic(string msg)
+        {
+            byte[] data = Encoding.UTF8.GetBytes(msg);
+            this.musicClient.Send(data, data.Length, new IPEndPoint(IPAddress.Parse(commom.config.serverIp), commom.config.musicport));
+        }
+
+        /// <summary>
+        /// 接收服务端回复, 直到窗口关闭
+        /// </summary>
+        private void receiveMusic()
+        {
+            while (commom.config.systemRun)
+            {
+                try
+                {
+                    IPEndPoint remote = null;
+                    string text = Encoding.UTF8.GetString(this.musicClient.Receive(ref remote));
+                    if (text.StartsWith("returnid"))
+                    {
+                        string[] parts = text.Substring(8).Split('|');
+                        this.returnid = parts[0];
+                        this.freerl = parts.Length > 1 ? parts[1] : "";
+                        this.hasreturn = true;
+                    }
+                    else
+                    {
+                        this.sReturn = text;
+                    }
+                }
+                catch (SocketException)
+                {
+                }
+            }
+        }
+
+        /// <summary>
+        /// 等待 ms 毫秒, 期间处理界面消息
+        /// </summary>
+        private void Delays(int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(1);
+            }
+        }
+
+        /// <summary>
+        /// 连接成功后: 保存IP, 读回本用户的参数, 重新加载当前场景
+        /// </summary>
+        private void jiazai(string ip)
+        {
+            commom.commom.Write(ipFile, ip);
+            DataTable table = OleDbHelper.getTable("select * from param where loginname=?", new OleDbParameter("loginname", commom.config.loginname));
+            if (table.Rows.Count > 0)
+            {
+                DataRow dr = table.Rows[0];
+                if (dr["gain"].ToString() != "")
+                {
+                    this.wTrackBar2.Value = int.Parse(dr["gain"].ToString());
+                }
+                // 顺序: 缩放, 水平位置, 垂直位置, 宽度, 高度; 每项四组 (6-9层)
+                string[] columns = { "scalez", "positionx", "positiony", "scalew", "scaleh" };
+                TextBox[] boxes = { textBox3, textBox13, textBox18, textBox23, textBox5, textBox12, textBox17, textBox22, textBox6, textBox11, textBox16, textBox21, textBox7, textBox10, textBox15, textBox20, textBox8, textBox9, textBox14, textBox19 };
+                WTrackBar[] bars = { wTrackBar3, wTrackBar22, wTrackBar27, wTrackBar32, wTrackBar4, wTrackBar21, wTrackBar26, wTrackBar31, wTrackBar5, wTrackBar20, wTrackBar25, wTrackBar30, wTrackBar6, wTrackBar19, wTrackBar24, wTrackBar29, wTrackBar7, wTrackBar18, wTrackBar23, wTrackBar28 };
+                fasongsj = false;
+                for (int i = 0; i < boxes.Length; i++)
+                {
+                    string value = dr[columns[i / 4] + (i % 4 == 0 ? "" : (i % 4 + 1).ToString())].ToString();
+                    if (value != "")
+                    {
+                        boxes[i].Text = value;
+                        bars[i].Value = i < 12 ? (int)(decimal.Parse(value) * 100) : int.Parse(value);
+                    }
+                }
+                this.label13.Text = this.textBox3.Text;
+                this.label15.Text = this.textBox5.Text;
+                this.label17.Text = this.textBox6.Text;
+                fasongsj = true;
+                this._kaiguan1 = dr["kg1"].ToString() == "1";
+                this._kaiguan2 = dr["kg2"].ToString() == "1";
+                this._kaiguan3 = dr["kg3"].ToString() == "1";
+                this.selectBtn.Image = this._kaiguan1 ? global::ArenaTool.Properties.Resources.kai : global::ArenaTool.Properties.Resources.guan;
+                this.pictureBox17.Image = this._kaiguan2 ? global::ArenaTool.Properties.Resources.kai : global::ArenaTool.Properties.Resources.guan;
+                this.pictureBox18.Image = this._kaiguan3 ? global::ArenaTool.Properties.Resources.kai : global::ArenaTool.Properties.Resources.guan;
+            }
+            loadvideo(selectedSubScene());
+        }
+
+        private void Form1_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            commom.config.systemRun = false;
+        }
+
         /// <summary>
         /// Makes a value safe to embed inside a single-quoted SQL literal by doubling each quote,
         /// so O'Neil becomes O''Neil. A null value becomes an empty literal rather than throwing.

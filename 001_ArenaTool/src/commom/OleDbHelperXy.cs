@@ -114,7 +114,7 @@ namespace ArenaTool.commom
                 }
             }
         }
-        public static DataTable getTable(string sqlstr)  
+        public static DataTable getTable(string sqlstr, params OleDbParameter[] parameters)
         {
             lock (SequenceLock) // lock 语句
             {
@@ -126,6 +126,8 @@ namespace ArenaTool.commom
                     openConnection();//打开数据库连接
                     comm.CommandType = CommandType.Text;//cmd的命令类型为文本格式
                     comm.CommandText = sqlstr;//数据库查询语句
+                    comm.Parameters.Clear();
+                    comm.Parameters.AddRange(parameters);
                     da.SelectCommand = comm;
                     da.Fill(dt);//数据读取到数据表中
                 }
@@ -151,7 +153,7 @@ namespace ArenaTool.commom
 
             return dt;//返回数据表
         }
-        public static int getCount(string sqlstr)//根据查询语句获取记录条数
+        public static int getCount(string sqlstr, params OleDbParameter[] parameters)//根据查询语句获取记录条数
         {
             lock (SequenceLock) // lock 语句
             {
@@ -163,6 +165,8 @@ namespace ArenaTool.commom
                     comm.CommandType = CommandType.Text;
 
                     comm.CommandText = sqlstr.ToString();
+                    comm.Parameters.Clear();
+                    comm.Parameters.AddRange(parameters);
 
                     // The scalar must be a boxed Int32; a null result (no rows) or any other
                     // numeric type makes this cast throw.
@@ -201,7 +205,7 @@ namespace ArenaTool.commom
                 comm.Dispose();//cmd对象释放资源
             }
         }
-        public static int excuteSql(string sqlstr)//无返回值的执行语句 update ,insert ,detele
+        public static int excuteSql(string sqlstr, params OleDbParameter[] parameters)//无返回值的执行语句 update ,insert ,detele
         {
             lock (SequenceLock) // lock 语句
             {
@@ -211,6 +215,8 @@ namespace ArenaTool.commom
                     openConnection();//打开连接
                     comm.CommandType = CommandType.Text;//命令类型
                     comm.CommandText = sqlstr.ToString();//命令文本
+                    comm.Parameters.Clear();
+                    comm.Parameters.AddRange(parameters);
                     // Returns the number of rows changed by UPDATE, INSERT or DELETE.
                     result = comm.ExecuteNonQuery();//执行sql语句 返回受影响行数
                 }
@@ -223,6 +229,11 @@ namespace ArenaTool.commom
             }
         }
     }
+
+    /// <summary>
+    /// 与 OleDbHelperxy 相同, 程序按此名调用
+    /// </summary>
+    public class OleDbHelper : OleDbHelperxy { }
 
     public class commom
     {
