@@ -411,6 +411,56 @@ namespace ArenaTool.Tests
         }
 
         [Test]
+        public void TileUploadSendsFileAndStoresRow()
+        {
+            VideoControl tile = Tile("vcontrol3", 0);
+            Call("uploadVideo", tile, 3);
+            CollectionAssert.AreEqual(new[] { "服务端未连接!" }, messages);
+            config.serverIp = "127.0.0.1";
+            ClickTab(15);
+            string path = Path.Combine(Application.StartupPath, "clip.png");
+            using (System.Drawing.Bitmap picture = new System.Drawing.Bitmap(4, 4))
+            {
+                picture.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            byte[] data = File.ReadAllBytes(path);
+            TcpListener listener = new TcpListener(IPAddress.Loopback, config.musicport);
+            listener.Start();
+            string header = null;
+            byte[] received = new byte[data.Length];
+            Thread peer = new Thread(delegate()
+            {
+                using (TcpClient client = listener.AcceptTcpClient())
+                {
+                    NetworkStream stream = client.GetStream();
+                    StringBuilder line = new StringBuilder();
+                    for (int b; (b = stream.ReadByte()) != '\n'; )
+                    {
+                        line.Append((char)b);
+                    }
+                    header = line.ToString();
+                    for (int read = 0; read < received.Length; )
+                    {
+                        read += stream.Read(received, read, received.Length - read);
+                    }
+                    stream.Write(Encoding.UTF8.GetBytes("uploadSuccess\n"), 0, 14);
+                }
+            });
+            peer.Start();
+            Call("uploadFile", tile, 3, path);
+            peer.Join();
+            listener.Stop();
+            Assert.AreEqual("upload|C1|C109|clip.png|" + data.Length, header);
+            CollectionAssert.AreEqual(data, received);
+            Assert.AreEqual(100, tile.Progress);
+            Assert.AreEqual(path, tile.Picpath);
+            Assert.AreEqual(1, OleDbHelper.getCount("select count(*) from video where title='C109' and type='C1' and xvhao=9 and opacity=100"));
+            ClickTab(0);
+            ClickTab(15);
+            Assert.AreEqual(path, Tile("vcontrol3", 0).Picpath);
+        }
+
+        [Test]
         public void SettingsButtonShowsSettingsAgain()
         {
             ClickTab(3);

@@ -62,15 +62,15 @@ namespace ArenaTool
             }
             for (int i = 0; i < 0x20; i++)
             {
-                this.vcontrol1[i] = addVideo();
+                this.vcontrol1[i] = addVideo(1);
             }
             for (int i = 0; i < 0x20; i++)
             {
-                this.vcontrol2[i] = addVideo();
+                this.vcontrol2[i] = addVideo(2);
             }
             for (int i = 0; i < 0x10; i++)
             {
-                this.vcontrol3[i] = addVideo();
+                this.vcontrol3[i] = addVideo(3);
             }
             if (File.Exists(ipFile))
             {
@@ -89,13 +89,14 @@ namespace ArenaTool
         }
 
         /// <summary>
-        /// 创建一个隐藏的视频块, 放入 flowLayoutPanel2
+        /// 创建一个隐藏的视频块, 放入 flowLayoutPanel2; group 为 1-3 (vcontrol1-3)
         /// </summary>
-        private VideoControl addVideo()
+        private VideoControl addVideo(int group)
         {
             VideoControl tile = new VideoControl();
             tile.Visible = false;
             tile.videoClick += delegate { this.videoClick(tile); };
+            tile.uploadClick += delegate { this.uploadVideo(tile, group); };
             this.flowLayoutPanel2.Controls.Add(tile);
             return tile;
         }
@@ -226,6 +227,94 @@ namespace ArenaTool
                 this.pictureBox18.Image = this._kaiguan3 ? global::ArenaTool.Properties.Resources.kai : global::ArenaTool.Properties.Resources.guan;
             }
             loadvideo(selectedSubScene());
+        }
+
+        /// <summary>
+        /// 上传按钮: 选择图片或视频, 上传到服务端
+        /// </summary>
+        private void uploadVideo(VideoControl tile, int group)
+        {
+            if (commom.config.serverIp.Replace(" ", "") == "")
+            {
+                MessageBox.Show("服务端未连接!");
+                return;
+            }
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Filter = "图片或视频|*.jpg;*.jpeg;*.png;*.bmp;*.gif;*.mp4;*.avi;*.mov;*.wmv;*.mpg|所有文件|*.*";
+            if (dialog.ShowDialog() == DialogResult.OK)
+            {
+                uploadFile(tile, group, dialog.FileName);
+            }
+        }
+
+        /// <summary>
+        /// 发送文件(进度显示在视频块上), 成功后保存 video 表中该块的记录
+        /// </summary>
+        private void uploadFile(VideoControl tile, int group, string path)
+        {
+            string key = this.mxvh[this.tabindex];
+            string type;
+            // 与 loadvideo 读取该组时的 type 相同
+            if (commom.config.hasdj)
+            {
+                type = commom.commom.IsInteger(key) ? key : key + selectedSubScene();
+            }
+            else if (commom.commom.IsInteger(key))
+            {
+                type = group == 3 ? "B" + key : key;
+            }
+            else
+            {
+                type = group == 1 ? key + "A" : (group == 2 ? key : key + "B");
+            }
+            byte[] data = File.ReadAllBytes(path);
+            string reply = null;
+            try
+            {
+                using (TcpClient client = new TcpClient(commom.config.serverIp, commom.config.musicport))
+                {
+                    NetworkStream stream = client.GetStream();
+                    byte[] header = Encoding.UTF8.GetBytes("upload|" + type + "|" + tile.Title + "|" + Path.GetFileName(path) + "|" + data.Length + "\n");
+                    stream.Write(header, 0, header.Length);
+                    for (int sent = 0; sent < data.Length; )
+                    {
+                        int count = Math.Min(0x10000, data.Length - sent);
+                        stream.Write(data, sent, count);
+                        sent += count;
+                        tile.Progress = Math.Max(1, Math.Min(99, (int)(sent * 100L / data.Length)));
+                        Application.DoEvents();
+                    }
+                    reply = new StreamReader(stream, Encoding.UTF8).ReadLine();
+                }
+            }
+            catch (SocketException)
+            {
+            }
+            catch (IOException)
+            {
+            }
+            if (reply != "uploadSuccess")
+            {
+                MessageBox.Show("服务器连接失败!");
+                return;
+            }
+            tile.Progress = 100;
+            string extension = Path.GetExtension(path).ToLowerInvariant();
+            bool picture = extension == ".jpg" || extension == ".jpeg" || extension == ".png" || extension == ".bmp" || extension == ".gif";
+            OleDbParameter[] row = { new OleDbParameter("title", tile.Title), new OleDbParameter("type", type), new OleDbParameter("loginname", commom.config.loginname) };
+            if (OleDbHelper.getCount("select count(*) from video where title=? and type=? and loginname=?", row) == 0)
+            {
+                OleDbHelper.excuteSql("insert into video(xvhao,opacity,picpath,title,type,loginname)values(?,100,?,?,?,?)",
+                    new OleDbParameter("xvhao", tile.Xvhao), new OleDbParameter("picpath", picture ? path : ""), row[0], row[1], row[2]);
+            }
+            else if (picture)
+            {
+                OleDbHelper.excuteSql("update video set picpath=? where title=? and type=? and loginname=?", new OleDbParameter("picpath", path), row[0], row[1], row[2]);
+            }
+            if (picture)
+            {
+                tile.Picpath = path;
+            }
         }
 
         private void Form1_FormClosed(object sender, FormClosedEventArgs e)
