@@ -233,12 +233,19 @@ namespace ArenaTool.Tests
         }
 
         [Test]
-        public void ConnectRejectsBadIpText()
+        public void ConnectFailsOnBadIpTextOrNoReply()
         {
             Get<Control>("iptextBox").Text = "服务器";
             Click("pictureBox11_Click");
-            CollectionAssert.AreEqual(new[] { "IP地址格式错误!" }, messages);
+            lock (commands)
+            {
+                answers.Remove("getid");
+            }
+            Get<Control>("iptextBox").Text = "127.0.0.1";
+            Click("pictureBox11_Click");
+            CollectionAssert.AreEqual(new[] { "IP地址格式错误!", "服务器地址或者网络错误,连接失败!" }, messages);
             Assert.AreEqual("", config.serverIp);
+            Assert.IsFalse(File.Exists(IpFile));
         }
 
         [Test]
