@@ -300,6 +300,7 @@ namespace ArenaTool.Tests
             Assert.AreEqual("/composition/layers/9/video/effects/transform/scalew 0", NextOsc(osc));
             Assert.AreEqual(0, Get<WTrackBar>("wTrackBar29").Value);
             Enter("textBox5", "abc");
+            Enter("textBox13", "1e-3");
             Enter("textBox9", "1.5");
             Assert.IsNull(NextOsc(osc));
             Assert.AreEqual(50, Get<WTrackBar>("wTrackBar4").Value);
@@ -415,6 +416,10 @@ namespace ArenaTool.Tests
             Drain(osc);
             Call("videoClick", Tile("vcontrol3", 1));
             Assert.AreEqual("/composition/layers/5/clips/2/connect 1", NextOsc(osc));
+            ClickTab(8);
+            Drain(osc);
+            Call("videoClick", Tile("vcontrol1", 2));
+            Assert.AreEqual("/composition/layers/4/clips/3/connect 1", NextOsc(osc));
         }
 
         [Test]

@@ -489,14 +489,14 @@ namespace ArenaTool
             }
         }
         /// <summary>
-        /// Returns false for any text float.Parse rejects, including empty text and null, because
+        /// Returns false for any text decimal.Parse rejects, including empty text and null, because
         /// every exception is caught.
         /// </summary>
         private Boolean Isfloat(string value)
         {
             try
             {
-                float i = float.Parse(value);
+                decimal i = decimal.Parse(value);
                 //实际上已经转换成数字了，调用转换前的函数验证是否为数字就可以
                 return true;
             }
@@ -550,7 +550,7 @@ namespace ArenaTool
         private void press1()
         {
             string tel = textBox3.Text;
-            // Input that float.Parse rejects, including empty text, is ignored. Nothing is
+            // Input that decimal.Parse rejects, including empty text, is ignored. Nothing is
             // clamped, sent or focused in that case. Values below 0 are raised to 0 and values
             // above 1 are lowered to 1 before use.
             if (Isfloat(tel) == true)

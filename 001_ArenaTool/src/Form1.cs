@@ -1008,10 +1008,9 @@ namespace ArenaTool
                 // layers 1 and 2, split at 9. Tabs above 21 send only titles below 9, to layer 1.
                 if (this.tabindex < 12)
                 {
-                    // The clip number is read from the third character of the title onward. "3-12"
-                    // gives 12, and "C305" gives 5. A title shorter than three characters, or one
-                    // with no number after its first two characters, throws here.
-                    int vabt = int.Parse(this.selecttitle.Substring(2));
+                    // The clip number is read from after the scene's dash. "3-12" gives 12, and
+                    // "10-03" gives 3. A title with no number after its dash throws here.
+                    int vabt = int.Parse(this.selecttitle.Substring(this.selecttitle.IndexOf('-') + 1));
                     if (vabt < 9)
                     {
                         since = 4;
