@@ -1,6 +1,8 @@
 extern alias arena;
+using System;
 using System.Data;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using ArenaTool.commom;
 using NUnit.Framework;
@@ -57,6 +59,34 @@ namespace ArenaTool.Tests
                 new OleDbParameter("type", "A"), new OleDbParameter("title", "it's")));
             Assert.AreEqual("it's", OleDbHelperxy.getTable("select * from video where type=?", new OleDbParameter("type", "A")).Rows[0]["title"]);
             Assert.AreEqual("it's", OleDbHelperxy.getsingle("select title from video where type='A'"));
+        }
+
+        [Test]
+        public void GetTable1AndGetTableShareTheConnectionAcrossThreads()
+        {
+            OleDbHelperxy.excuteSql("insert into param(gain,loginname)values(75,'admin')");
+            Exception failure = null;
+            Thread other = new Thread(delegate()
+            {
+                try
+                {
+                    for (int i = 0; i < 300; i++)
+                    {
+                        OleDbHelperxy.getTable("select * from param");
+                    }
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+            });
+            other.Start();
+            for (int i = 0; i < 300; i++)
+            {
+                Assert.AreEqual(1, OleDbHelperxy.getTable1("select * from param").Rows.Count);
+            }
+            other.Join();
+            Assert.IsNull(failure);
         }
 
         [Test]

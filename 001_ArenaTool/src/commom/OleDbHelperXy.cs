@@ -141,17 +141,23 @@ namespace ArenaTool.commom
         }
         public static DataTable getTable1(string sqlstr)
         {
-            DataTable dt = new DataTable();//初始化数据表
+            lock (SequenceLock) // lock 语句
+            {
+                DataTable dt = new DataTable();//初始化数据表
+                try
+                {
+                    openConnection();//打开数据库连接
 
-            openConnection();//打开数据库连接
+                    OleDbDataAdapter da = new OleDbDataAdapter(sqlstr, conn);
 
-            OleDbDataAdapter da = new OleDbDataAdapter(sqlstr, conn);
-
-            da.Fill(dt);
-
-            closeConnection();//关闭数据库连接
-
-            return dt;//返回数据表
+                    da.Fill(dt);
+                }
+                finally
+                {
+                    closeConnection();//关闭数据库连接
+                }
+                return dt;//返回数据表
+            }
         }
         public static int getCount(string sqlstr, params OleDbParameter[] parameters)//根据查询语句获取记录条数
         {
@@ -267,13 +273,12 @@ namespace ArenaTool.commom
                     if (ipv.AddressList[i].AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
                         return ipv.AddressList[i].ToString();
                 }
-                // Returns an empty string when the host has no IPv4 address; on failure the
-                // exception message is returned in place of an address.
+                // Returns an empty string when the host has no IPv4 address or the lookup fails.
                 return "";
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                return e.Message;
+                return "";
             }
         }
         string password = "your-file-password";
