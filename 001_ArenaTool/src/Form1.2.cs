@@ -91,6 +91,9 @@ namespace ArenaTool
             Font titleFont = new System.Drawing.Font("微软雅黑", 10);
             SolidBrush titleBrush = new SolidBrush(Color.FromArgb(192, 192, 192));
             e.Graphics.DrawString("连接并保存", titleFont, titleBrush, titleRect, contentFormat);
+            titleBrush.Dispose();
+            titleFont.Dispose();
+            contentFormat.Dispose();
         }
         //连接或者重新连接按钮
         private void pictureBox11_Click(object sender, EventArgs e)
@@ -144,7 +147,7 @@ namespace ArenaTool
                         config.serverIp = iptextBox.Text;
                         serverConnect = true;
                         //可用容量
-                        this.label10.Text = this.label10.Text + ",服务器剩余可用容量:" + freerl.ToString()+"G";
+                        this.label10.Text = this.label10.Text.Split(',')[0] + ",服务器剩余可用容量:" + freerl.ToString()+"G";
                         // jiazai runs only after a reply with a non-empty ID, and only after
                         // serverIp and serverConnect have been set.
                         jiazai(iptextBox.Text);
@@ -273,6 +276,9 @@ namespace ArenaTool
             Font titleFont = new System.Drawing.Font("微软雅黑", 10);
             SolidBrush titleBrush = new SolidBrush(Color.FromArgb(192, 192, 192));
             e.Graphics.DrawString("服务重启", titleFont, titleBrush, titleRect, contentFormat);
+            titleBrush.Dispose();
+            titleFont.Dispose();
+            contentFormat.Dispose();
         }
 
         private void pictureBox13_Paint(object sender, PaintEventArgs e)
@@ -284,6 +290,9 @@ namespace ArenaTool
             Font titleFont = new System.Drawing.Font("微软雅黑", 10);
             SolidBrush titleBrush = new SolidBrush(Color.FromArgb(192, 192, 192));
             e.Graphics.DrawString("服务关闭", titleFont, titleBrush, titleRect, contentFormat);
+            titleBrush.Dispose();
+            titleFont.Dispose();
+            contentFormat.Dispose();
         }
 
         private void Mainpanel_Paint(object sender, PaintEventArgs e)
@@ -294,6 +303,7 @@ namespace ArenaTool
             // A 1-pixel pen draws the right and bottom edges at x + width and y + height.
             // Subtracting 1 keeps the whole border inside the panel.
             e.Graphics.DrawRectangle(pencolor, 0, 0, Mainpanel.Width - 1, Mainpanel.Height - 1);
+            pencolor.Dispose();
 
         }
 

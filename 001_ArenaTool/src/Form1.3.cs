@@ -21,6 +21,9 @@ namespace ArenaTool
       var font = new Font("微软雅黑", 10f);
       var brush = new SolidBrush(Color.FromArgb(192, 192, 192));
       e.Graphics.DrawString(("全部保存"), font, brush, rectangleF1, stringFormat);
+      brush.Dispose();
+      font.Dispose();
+      stringFormat.Dispose();
     }
 
     //保存
@@ -81,6 +84,9 @@ namespace ArenaTool
       var font = new Font("微软雅黑", 10f);
       var brush = new SolidBrush(Color.FromArgb(192, 192, 192));
       e.Graphics.DrawString(("保  存"), font, brush, rectangleF1, stringFormat);
+      brush.Dispose();
+      font.Dispose();
+      stringFormat.Dispose();
     }
 
     private void wTrackBar6_ValueChanged(object sender, EventArgs e)

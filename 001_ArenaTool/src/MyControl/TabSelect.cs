@@ -71,6 +71,10 @@ namespace ArenaTool.MyControl
                 // One-pixel underline along the bottom edge, inset 2 px on each side, drawn only
                 // on the selected tab.
                 e.Graphics.DrawRectangle(pen, 2,Height-1, Width-4, 1);
+                pen.Dispose();
+                solidBrush.Dispose();
+                font.Dispose();
+                sf.Dispose();
             }else{
                 StringFormat sf = new StringFormat();
                 sf.LineAlignment = StringAlignment.Center;
@@ -84,6 +88,9 @@ namespace ArenaTool.MyControl
                     name = name.Substring(1);
                 }
                 e.Graphics.DrawString(name, font, solidBrush, rf, sf);
+                solidBrush.Dispose();
+                font.Dispose();
+                sf.Dispose();
             }
         }
 

@@ -60,6 +60,8 @@ namespace ArenaTool.MyControl
             set
             {
                 _picpath = value;
+                // The image shown so far is released once the new one is set.
+                Image oldimg = backpanel.BackgroundImage;
                 // An empty path restores the default background and hides the title strip. Any
                 // other value is loaded from disk and throws if the file can't be read.
                 if (_picpath != "")
@@ -72,6 +74,10 @@ namespace ArenaTool.MyControl
                 {
                     backpanel.BackgroundImage = Properties.Resources.bgimg;
                     panel1.Visible = false;
+                }
+                if (oldimg != null)
+                {
+                    oldimg.Dispose();
                 }
             }
         }
@@ -125,6 +131,9 @@ namespace ArenaTool.MyControl
             // Same 61x20 area as panel1, so the title stays centred in the strip.
             RectangleF rf = new Rectangle(new Point(0, 0), new Size(61, 20));
             e.Graphics.DrawString(_title, font, solidBrush, rf, sf);
+            solidBrush.Dispose();
+            font.Dispose();
+            sf.Dispose();
         }
 
         private void panel1_Click(object sender, EventArgs e)
@@ -159,6 +168,9 @@ namespace ArenaTool.MyControl
                 SolidBrush solidBrush = new SolidBrush(Color.FromArgb(192, 192, 192));
                 RectangleF rf = new Rectangle(new Point(0, 0), new Size(61, 20));
                 e.Graphics.DrawString(_title, font, solidBrush, rf, sf);
+                solidBrush.Dispose();
+                font.Dispose();
+                sf.Dispose();
             }
         }
 
@@ -181,11 +193,13 @@ namespace ArenaTool.MyControl
                 {
                     Pen pen = new Pen(Color.FromArgb(180, 180, 180), 1);
                     e.Graphics.DrawRectangle(pen, 0, 2, _progress, 1);
+                    pen.Dispose();
                 }
                 else
                 {
                     Pen pen = new Pen(Color.FromArgb(180, 180, 180), 1);
                     e.Graphics.DrawRectangle(pen, 0, 2, 105, 1);
+                    pen.Dispose();
                 }
 
 
