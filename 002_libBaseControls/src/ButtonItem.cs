@@ -126,6 +126,12 @@ namespace libBase.Controls
                 g.FillRectangle(backBrush, Rect);
                 g.DrawImage(bmp, Rect, new Rectangle(0, 0, bmp.Width, bmp.Height), GraphicsUnit.Pixel);
                 g.DrawRectangle(pen, Rect.X, Rect.Y, Rect.Width, Rect.Height);
+                stringFormat.Dispose();
+                brush.Dispose();
+                backBrush.Dispose();
+                pen.Dispose();
+                font.Dispose();
+                myG.Dispose();
             }
         }
 
@@ -159,6 +165,8 @@ namespace libBase.Controls
             format.Alignment = StringAlignment.Center;
             format.LineAlignment = StringAlignment.Center;
             g.DrawString(text, font, b, r, format);
+            format.Dispose();
+            b.Dispose();
         }
 
 

@@ -54,12 +54,14 @@ namespace libBase.Controls
         /// </summary>
         protected virtual void OnVerticalDraw(Graphics g)
         {
-            // Integer division: Height 101 with 4 items gives 100 / 4 = 25, and any remainder is
-            // left unused. Max(1, …) keeps an empty list from dividing by zero.
-            float h = (this.Height-1) / Math.Max(1, btns.Count);
+            // Integer division over the visible items: Height 101 with 4 gives 100 / 4 = 25, and
+            // any remainder is left unused. The inner Max(1, …) keeps an empty list from dividing
+            // by zero, the outer one keeps a slot at least 1 pixel for the button's bitmap.
+            float h = Math.Max(1, (this.Height-1) / Math.Max(1, btns.FindAll(b => b.Visible).Count));
             SolidBrush backBrush = new SolidBrush(Color.FromName("ActiveCaption"));
             g.FillRectangle(backBrush, new Rectangle(0, 0, this.Width, this.Height));
-            g.DrawRectangle(new Pen(Color.White), 
+            backBrush.Dispose();
+            g.DrawRectangle(Pens.White, 
                 new Rectangle(0, 0, this.Width-1, this.Height-1));
             int vBtnCount = 0;
             for (int i = 0; i < btns.Count; i++)
@@ -80,10 +82,11 @@ namespace libBase.Controls
         protected virtual void OnHorizontalDraw(Graphics g)
         {
             // Here h is the width of each slot, worked out the same way from Width.
-            float h = (this.Width-1) / Math.Max(1, btns.Count);
+            float h = Math.Max(1, (this.Width-1) / Math.Max(1, btns.FindAll(b => b.Visible).Count));
             SolidBrush backBrush = new SolidBrush(Color.FromName("ActiveCaption"));
             g.FillRectangle(backBrush, new Rectangle(0, 0, this.Width, this.Height));
-            g.DrawRectangle(new Pen(Color.White),
+            backBrush.Dispose();
+            g.DrawRectangle(Pens.White,
                 new Rectangle(0, 0, this.Width-1, this.Height -1));
             int vBtnCount = 0;
             for (int i = 0; i < btns.Count; i++)
@@ -180,8 +183,9 @@ namespace libBase.Controls
             frmMyObjectEditor form = new frmMyObjectEditor(control.Items);
             
             form.ShowDialog();
+            form.Dispose();
           
-            MessageBox.Show(value.ToString());
+            MessageBox.Show(Convert.ToString(value));
             context.PropertyDescriptor.SetValue(context.Instance, value);
             return control;
         }
