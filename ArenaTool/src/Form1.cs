@@ -60,15 +60,15 @@ namespace ArenaTool
                 this.tabs[i].TabClick += new TabSelect.TabClickHandle(this.tabSelect_TabClick);
                 this.flowLayoutPanel1.Controls.Add(this.tabs[i]);
             }
-            for (int i = 0; i < 0x20; i++)
+            for (int i = 0; i < this.vcontrol1.Length; i++)
             {
                 this.vcontrol1[i] = addVideo(1);
             }
-            for (int i = 0; i < 0x20; i++)
+            for (int i = 0; i < this.vcontrol2.Length; i++)
             {
                 this.vcontrol2[i] = addVideo(2);
             }
-            for (int i = 0; i < 0x10; i++)
+            for (int i = 0; i < this.vcontrol3.Length; i++)
             {
                 this.vcontrol3[i] = addVideo(3);
             }
@@ -323,15 +323,6 @@ namespace ArenaTool
         }
 
         /// <summary>
-        /// Makes a value safe to embed inside a single-quoted SQL literal by doubling each quote,
-        /// so O'Neil becomes O''Neil. A null value becomes an empty literal rather than throwing.
-        /// </summary>
-        private static string sqlstr(string value)
-        {
-            return value == null ? "" : value.Replace("'", "''");
-        }
-
-        /// <summary>
         /// Fills the clip tiles for the scene key mxvh[tabindex] and tells the video server what to
         /// show. bmxvhao is used only when hasdj is set and the key is not an integer; it picks one
         /// of the eight sub-scenes behind the radio buttons. Each tile's Progress is reset to 0 on
@@ -358,7 +349,7 @@ namespace ArenaTool
                     int mxss = int.Parse(mxst1);
                     if (mxst1 == "1")
                     {
-                        num = 0x20;
+                        num = 32;
                         this.panel9.BringToFront();
                     }
                     else
@@ -366,7 +357,7 @@ namespace ArenaTool
                         this.flowLayoutPanel2.BringToFront();
                         if (mxss > 1 && mxss < 11)
                         {
-                            num = 0x10;
+                            num = 16;
                         }
                     }
                     DataTable table;
@@ -404,7 +395,7 @@ namespace ArenaTool
                     {
                         // Scenes 2 to 10 use only the first 8 tiles of each array. The upper 8 are
                         // hidden so tiles from an earlier, larger scene do not stay on screen.
-                        for (int i = 8; i < 0x10; i++)
+                        for (int i = 8; i < 16; i++)
                         {
                             this.vcontrol1[i].Visible = false;
                             this.vcontrol3[i].Visible = false;
@@ -414,43 +405,43 @@ namespace ArenaTool
                     {
                         // An 8-tile scene uses only vcontrol1[0..7], so the whole vcontrol3 group
                         // is hidden as well.
-                        for (int j = 8; j < 0x10; j++)
+                        for (int j = 8; j < 16; j++)
                         {
                             this.vcontrol1[j].Visible = false;
                         }
-                        for (int k = 0; k < 0x10; k++)
+                        for (int k = 0; k < this.vcontrol3.Length; k++)
                         {
                             this.vcontrol3[k].Visible = false;
                         }
                     }
                     // One query loads every clip row for this scene and login. Each slot below
                     // then looks up its own row in memory by title.
-                    table = OleDbHelper.getTable("select * from video where type='" + sqlstr(mxst1) + "' and loginname='" + sqlstr(commom.config.loginname) + "'");
+                    table = OleDbHelper.getTable("select * from video where type='" + EscapeSqlValue(mxst1) + "' and loginname='" + EscapeSqlValue(commom.config.loginname) + "'");
                     // The loop always runs 32 times. Slots at or above num are left as they were,
                     // so any hiding has to happen before this loop.
-                    for (int indexss = 0; indexss < 0x20; indexss++)
+                    for (int indexss = 0; indexss < 32; indexss++)
                     {
                         if (indexss < num)
                         {
                             if (mxst1 == "1")
                             {
-                                if (indexss < 0x10)
+                                if (indexss < 16)
                                 {
                                     // The title key is the scene, a dash, and the 1-based slot
                                     // number as two digits. Scene "3", slot index 9 gives "3-10".
-                                    string vabstn = this.mxvh[this.tabindex] + "-" + (indexss + 1).ToString("d2");
+                                    string title = this.mxvh[this.tabindex] + "-" + (indexss + 1).ToString("d2");
                                     // When several rows share a title, only the first match is
                                     // used.
-                                    DataRow[] rowsq = table.Select("title='" + vabstn + "'");
-                                    if (rowsq.Length != 0)
+                                    DataRow[] rows = table.Select("title='" + title + "'");
+                                    if (rows.Length != 0)
                                     {
-                                        DataRow dr = rowsq[0];
-                                        vabstn = dr["title"].ToString();
+                                        DataRow dr = rows[0];
+                                        title = dr["title"].ToString();
                                         // The xvhao and opacity columns must hold integer text.
                                         // Anything else makes int.Parse throw, and the tiles after
                                         // this one are not loaded.
                                         this.vcontrol1[indexss].Xvhao = int.Parse(dr["xvhao"].ToString());
-                                        this.vcontrol1[indexss].Title = vabstn;
+                                        this.vcontrol1[indexss].Title = title;
                                         this.vcontrol1[indexss].Progress = 0;
                                         this.vcontrol1[indexss].Visible = true;
                                         this.vcontrol1[indexss].Opacity = int.Parse(dr["opacity"].ToString());
@@ -463,7 +454,7 @@ namespace ArenaTool
                                         // Xvhao equal to the 1-based slot number.
                                         this.vcontrol1[indexss].Opacity = 100;
                                         this.vcontrol1[indexss].Xvhao = indexss + 1;
-                                        this.vcontrol1[indexss].Title = vabstn;
+                                        this.vcontrol1[indexss].Title = title;
                                         this.vcontrol1[indexss].Progress = 0;
                                         this.vcontrol1[indexss].Picpath = "";
                                         this.vcontrol1[indexss].Visible = true;
@@ -474,15 +465,15 @@ namespace ArenaTool
                                     // Slots 16 to 31 of scene "1" map onto vcontrol3[0..15]. Their
                                     // titles keep counting on, so slot index 20 gives "1-21" in
                                     // vcontrol3[4].
-                                    int ss = indexss - 0x10;
-                                    string vabstnrr = this.mxvh[this.tabindex] + "-" + (indexss + 1).ToString("d2");
-                                    DataRow[] rowsr = table.Select("title='" + vabstnrr + "'");
-                                    if (rowsr.Length != 0)
+                                    int ss = indexss - 16;
+                                    string title = this.mxvh[this.tabindex] + "-" + (indexss + 1).ToString("d2");
+                                    DataRow[] rows = table.Select("title='" + title + "'");
+                                    if (rows.Length != 0)
                                     {
-                                        DataRow row = rowsr[0];
-                                        vabstnrr = row["title"].ToString();
+                                        DataRow row = rows[0];
+                                        title = row["title"].ToString();
                                         this.vcontrol3[ss].Xvhao = int.Parse(row["xvhao"].ToString());
-                                        this.vcontrol3[ss].Title = vabstnrr;
+                                        this.vcontrol3[ss].Title = title;
                                         this.vcontrol3[ss].Progress = 0;
                                         this.vcontrol3[ss].Visible = true;
                                         this.vcontrol3[ss].Opacity = int.Parse(row["opacity"].ToString());
@@ -492,7 +483,7 @@ namespace ArenaTool
                                     {
                                         this.vcontrol3[ss].Opacity = 100;
                                         this.vcontrol3[ss].Xvhao = indexss + 1;
-                                        this.vcontrol3[ss].Title = vabstnrr;
+                                        this.vcontrol3[ss].Title = title;
                                         this.vcontrol3[ss].Progress = 0;
                                         this.vcontrol3[ss].Picpath = "";
                                         this.vcontrol3[ss].Visible = true;
@@ -503,14 +494,14 @@ namespace ArenaTool
                             {
                                 if (indexss < 8)
                                 {
-                                    string vabstnt = this.mxvh[this.tabindex] + "-" + (indexss + 1).ToString("d2");
-                                    DataRow[] rows = table.Select("title='" + vabstnt + "'");
+                                    string title = this.mxvh[this.tabindex] + "-" + (indexss + 1).ToString("d2");
+                                    DataRow[] rows = table.Select("title='" + title + "'");
                                     if ( rows.Length != 0)
                                     {
                                         DataRow dr =  rows[0];
-                                        vabstnt = dr["title"].ToString();
+                                        title = dr["title"].ToString();
                                         this.vcontrol1[indexss].Xvhao = int.Parse(dr["xvhao"].ToString());
-                                        this.vcontrol1[indexss].Title = vabstnt;
+                                        this.vcontrol1[indexss].Title = title;
                                         this.vcontrol1[indexss].Progress = 0;
                                         this.vcontrol1[indexss].Visible = true;
                                         this.vcontrol1[indexss].Opacity = int.Parse(dr["opacity"].ToString());
@@ -520,7 +511,7 @@ namespace ArenaTool
                                     {
                                         this.vcontrol1[indexss].Opacity = 100;
                                         this.vcontrol1[indexss].Xvhao = indexss + 1;
-                                        this.vcontrol1[indexss].Title = vabstnt;
+                                        this.vcontrol1[indexss].Title = title;
                                         this.vcontrol1[indexss].Progress = 0;
                                         this.vcontrol1[indexss].Picpath = "";
                                         this.vcontrol1[indexss].Visible = true;
@@ -531,14 +522,14 @@ namespace ArenaTool
                                     // For scenes 2 to 10, slots 8 to 15 map onto vcontrol3[0..7].
                                     // Scene "4", slot index 10 gives "4-11" in vcontrol3[2].
                                     int ss = indexss - 8;
-                                    string vabstnrr = this.mxvh[this.tabindex] + "-" + (indexss + 1).ToString("d2");
-                                    DataRow[] rowsr = table.Select("title='" + vabstnrr + "'");
-                                    if (rowsr.Length != 0)
+                                    string title = this.mxvh[this.tabindex] + "-" + (indexss + 1).ToString("d2");
+                                    DataRow[] rows = table.Select("title='" + title + "'");
+                                    if (rows.Length != 0)
                                     {
-                                        DataRow row = rowsr[0];
-                                        vabstnrr = row["title"].ToString();
+                                        DataRow row = rows[0];
+                                        title = row["title"].ToString();
                                         this.vcontrol3[ss].Xvhao = int.Parse(row["xvhao"].ToString());
-                                        this.vcontrol3[ss].Title = vabstnrr;
+                                        this.vcontrol3[ss].Title = title;
                                         this.vcontrol3[ss].Progress = 0;
                                         this.vcontrol3[ss].Visible = true;
                                         this.vcontrol3[ss].Opacity = int.Parse(row["opacity"].ToString());
@@ -548,7 +539,7 @@ namespace ArenaTool
                                     {
                                         this.vcontrol3[ss].Opacity = 100;
                                         this.vcontrol3[ss].Xvhao = indexss + 1;
-                                        this.vcontrol3[ss].Title = vabstnrr;
+                                        this.vcontrol3[ss].Title = title;
                                         this.vcontrol3[ss].Progress = 0;
                                         this.vcontrol3[ss].Picpath = "";
                                         this.vcontrol3[ss].Visible = true;
@@ -558,14 +549,14 @@ namespace ArenaTool
                             }
                             else
                             {
-                                string vabstn = this.mxvh[this.tabindex] + "-" + (indexss + 1).ToString("d2");
-                                DataRow[] rowqs = table.Select("title='" + vabstn + "'");
-                                if (rowqs.Length != 0)
+                                string title = this.mxvh[this.tabindex] + "-" + (indexss + 1).ToString("d2");
+                                DataRow[] rows = table.Select("title='" + title + "'");
+                                if (rows.Length != 0)
                                 {
-                                    DataRow dr = rowqs[0];
-                                    vabstn = dr["title"].ToString();
+                                    DataRow dr = rows[0];
+                                    title = dr["title"].ToString();
                                     this.vcontrol1[indexss].Xvhao = int.Parse(dr["xvhao"].ToString());
-                                    this.vcontrol1[indexss].Title = vabstn;
+                                    this.vcontrol1[indexss].Title = title;
                                     this.vcontrol1[indexss].Progress = 0;
                                     this.vcontrol1[indexss].Visible = true;
                                     this.vcontrol1[indexss].Opacity = int.Parse(dr["opacity"].ToString());
@@ -575,7 +566,7 @@ namespace ArenaTool
                                 {
                                     this.vcontrol1[indexss].Opacity = 100;
                                     this.vcontrol1[indexss].Xvhao = indexss + 1;
-                                    this.vcontrol1[indexss].Title = vabstn;
+                                    this.vcontrol1[indexss].Title = title;
                                     this.vcontrol1[indexss].Progress = 0;
                                     this.vcontrol1[indexss].Picpath = "";
                                     this.vcontrol1[indexss].Visible = true;
@@ -612,18 +603,18 @@ namespace ArenaTool
                     // Sub-scene mode shows panel15. The eight radio buttons are named after the
                     // scene key plus 1 to 8, so key "C" gives "C1" to "C8".
                     this.panel15.Visible = true;
-                    string vabst = this.mxvh[this.tabindex];
-                    this.radioButton4.Text = vabst + "1";
-                    this.radioButton5.Text = vabst + "2";
-                    this.radioButton6.Text = vabst + "3";
-                    this.radioButton7.Text = vabst + "4";
-                    this.radioButton8.Text = vabst + "5";
-                    this.radioButton9.Text = vabst + "6";
-                    this.radioButton10.Text = vabst + "7";
-                    this.radioButton11.Text = vabst + "8";
+                    string key = this.mxvh[this.tabindex];
+                    this.radioButton4.Text = key + "1";
+                    this.radioButton5.Text = key + "2";
+                    this.radioButton6.Text = key + "3";
+                    this.radioButton7.Text = key + "4";
+                    this.radioButton8.Text = key + "5";
+                    this.radioButton9.Text = key + "6";
+                    this.radioButton10.Text = key + "7";
+                    this.radioButton11.Text = key + "8";
                     // Sub-scenes always have 16 tiles, 8 in vcontrol1 and 8 in vcontrol3, so the
                     // upper halves of both arrays are hidden.
-                    for (int indexs = 8; indexs < 0x10; indexs++)
+                    for (int indexs = 8; indexs < 16; indexs++)
                     {
                         this.vcontrol1[indexs].Visible = false;
                         this.vcontrol3[indexs].Visible = false;
@@ -631,20 +622,20 @@ namespace ArenaTool
                     this.flowLayoutPanel2.BringToFront();
                     // The sub-scene type is the key followed by bmxvhao. Key "C" with bmxvhao 3
                     // gives type "C3", and its tile titles run "C301" to "C316" with no dash.
-                    string vabstr = this.mxvh[this.tabindex] + bmxvhao;
-                    DataTable tables = OleDbHelper.getTable("select * from video where type='" + sqlstr(vabstr) + "' and loginname='" + sqlstr(commom.config.loginname) + "'");
-                    for (int indext = 0; indext < 0x10; indext++)
+                    string type = this.mxvh[this.tabindex] + bmxvhao;
+                    DataTable tables = OleDbHelper.getTable("select * from video where type='" + EscapeSqlValue(type) + "' and loginname='" + EscapeSqlValue(commom.config.loginname) + "'");
+                    for (int indext = 0; indext < 16; indext++)
                     {
                         if (indext < 8)
                         {
-                            string ti = vabstr + (indext + 1).ToString("d2");
-                            DataRow[] rowsw = tables.Select("title='" + ti + "'");
-                            if (rowsw.Length != 0)
+                            string title = type + (indext + 1).ToString("d2");
+                            DataRow[] rows = tables.Select("title='" + title + "'");
+                            if (rows.Length != 0)
                             {
-                                DataRow dr = rowsw[0];
-                                ti = dr["title"].ToString();
+                                DataRow dr = rows[0];
+                                title = dr["title"].ToString();
                                 this.vcontrol1[indext].Xvhao = int.Parse(dr["xvhao"].ToString());
-                                this.vcontrol1[indext].Title = ti;
+                                this.vcontrol1[indext].Title = title;
                                 this.vcontrol1[indext].Progress = 0;
                                 this.vcontrol1[indext].Visible = true;
                                 this.vcontrol1[indext].Opacity = int.Parse(dr["opacity"].ToString());
@@ -654,7 +645,7 @@ namespace ArenaTool
                             {
                                 this.vcontrol1[indext].Opacity = 100;
                                 this.vcontrol1[indext].Xvhao = indext + 1;
-                                this.vcontrol1[indext].Title = ti;
+                                this.vcontrol1[indext].Title = title;
                                 this.vcontrol1[indext].Progress = 0;
                                 this.vcontrol1[indext].Picpath = "";
                                 this.vcontrol1[indext].Visible = true;
@@ -664,14 +655,14 @@ namespace ArenaTool
                         else
                         {
                             int ss =indext - 8;
-                            string ti = vabstr + (indext + 1).ToString("d2");
-                            DataRow[] rowsw = tables.Select("title='" + ti + "'");
-                            if (rowsw.Length != 0)
+                            string title = type + (indext + 1).ToString("d2");
+                            DataRow[] rows = tables.Select("title='" + title + "'");
+                            if (rows.Length != 0)
                             {
-                                DataRow dr = rowsw[0];
-                                ti = dr["title"].ToString();
+                                DataRow dr = rows[0];
+                                title = dr["title"].ToString();
                                 this.vcontrol3[ss].Xvhao = int.Parse(dr["xvhao"].ToString());
-                                this.vcontrol3[ss].Title = ti;
+                                this.vcontrol3[ss].Title = title;
                                 this.vcontrol3[ss].Progress = 0;
                                 this.vcontrol3[ss].Visible = true;
                                 this.vcontrol3[ss].Opacity = int.Parse(dr["opacity"].ToString());
@@ -681,7 +672,7 @@ namespace ArenaTool
                             {
                                 this.vcontrol3[ss].Opacity = 100;
                                 this.vcontrol3[ss].Xvhao = indext + 1;
-                                this.vcontrol3[ss].Title = ti;
+                                this.vcontrol3[ss].Title = title;
                                 this.vcontrol3[ss].Progress = 0;
                                 this.vcontrol3[ss].Picpath = "";
                                 this.vcontrol3[ss].Visible = true;
@@ -725,7 +716,7 @@ namespace ArenaTool
                     string mydyd = "B" + this.mxvh[this.tabindex];
                     if (mxst2 == "1")
                     {
-                        num2 = 0x10;
+                        num2 = 16;
                         this.panel9.BringToFront();
                         if (this._kaiguan1)
                         {
@@ -756,19 +747,19 @@ namespace ArenaTool
                     {
                         this.flowLayoutPanel2.BringToFront();
                     }
-                    DataTable table = OleDbHelper.getTable("select * from video where type='" + sqlstr(mxst2) + "' and loginname='" + sqlstr(commom.config.loginname) + "'");
-                    for (int indexs = 0; indexs < 0x20; indexs++)
+                    DataTable table = OleDbHelper.getTable("select * from video where type='" + EscapeSqlValue(mxst2) + "' and loginname='" + EscapeSqlValue(commom.config.loginname) + "'");
+                    for (int indexs = 0; indexs < this.vcontrol1.Length; indexs++)
                     {
                         if (indexs < num2)
                         {
-                            string vabst = this.mxvh[this.tabindex] + "-" + (indexs + 1).ToString("d2");
-                            DataRow[] rows = table.Select("title='" + vabst + "'");
+                            string title = this.mxvh[this.tabindex] + "-" + (indexs + 1).ToString("d2");
+                            DataRow[] rows = table.Select("title='" + title + "'");
                             if (rows.Length != 0)
                             {
                                 DataRow dr = rows[0];
-                                vabst = dr["title"].ToString();
+                                title = dr["title"].ToString();
                                 this.vcontrol1[indexs].Xvhao = int.Parse(dr["xvhao"].ToString());
-                                this.vcontrol1[indexs].Title = vabst;
+                                this.vcontrol1[indexs].Title = title;
                                 this.vcontrol1[indexs].Progress = 0;
                                 this.vcontrol1[indexs].Visible = true;
                                 this.vcontrol1[indexs].Opacity = int.Parse(dr["opacity"].ToString());
@@ -778,7 +769,7 @@ namespace ArenaTool
                             {
                                 this.vcontrol1[indexs].Opacity = 100;
                                 this.vcontrol1[indexs].Xvhao = indexs + 1;
-                                this.vcontrol1[indexs].Title = vabst;
+                                this.vcontrol1[indexs].Title = title;
                                 this.vcontrol1[indexs].Progress = 0;
                                 this.vcontrol1[indexs].Picpath = "";
                                 this.vcontrol1[indexs].Visible = true;
@@ -791,32 +782,32 @@ namespace ArenaTool
                     }
                     // Only the sub-scene layout below uses vcontrol2, so all of it is hidden for
                     // numbered scenes.
-                    for (int indexss = 0; indexss < 0x20; indexss++)
+                    for (int indexss = 0; indexss < this.vcontrol2.Length; indexss++)
                     {
                         this.vcontrol2[indexss].Visible = false;
                     }
                     // The B rows are a separate type, but their titles keep the scene's own
                     // numbering. They continue after the vcontrol1 tiles.
-                    DataTable table2 = OleDbHelper.getTable("select * from video where type='" + sqlstr(mydyd) + "' and loginname='" + sqlstr(commom.config.loginname) + "'");
-                    for (int i = 0; i < 0x10; i++)
+                    DataTable table2 = OleDbHelper.getTable("select * from video where type='" + EscapeSqlValue(mydyd) + "' and loginname='" + EscapeSqlValue(commom.config.loginname) + "'");
+                    for (int i = 0; i < this.vcontrol3.Length; i++)
                     {
                         if (i < 8)
                         {
                             // The B tiles pick up where vcontrol1 stops. A scene with 8 tiles
                             // gives "3-09" to "3-16". Scene "1" has 16 tiles, so its B tiles run
                             // "1-17" to "1-24".
-                            string mvabst = mxst2 + "-" + (i + 9).ToString("d2");
+                            string title = mxst2 + "-" + (i + 9).ToString("d2");
                             if (mydyd == "B1")
                             {
-                                mvabst = mxst2 + "-" + (i + 0x11).ToString("d2");
+                                title = mxst2 + "-" + (i + 17).ToString("d2");
                             }
-                            DataRow[] rows = table2.Select("title='" + mvabst + "'");
+                            DataRow[] rows = table2.Select("title='" + title + "'");
                             if (rows.Length != 0)
                             {
                                 DataRow dr = rows[0];
-                                mvabst = dr["title"].ToString();
+                                title = dr["title"].ToString();
                                 this.vcontrol3[i].Xvhao = int.Parse(dr["xvhao"].ToString());
-                                this.vcontrol3[i].Title = mvabst;
+                                this.vcontrol3[i].Title = title;
                                 this.vcontrol3[i].Progress = 0;
                                 this.vcontrol3[i].Visible = true;
                                 this.vcontrol3[i].Opacity = int.Parse(dr["opacity"].ToString());
@@ -829,13 +820,13 @@ namespace ArenaTool
                                 // gets 17 and "3-09" gets 9.
                                 if (mydyd == "B1")
                                 {
-                                    this.vcontrol3[i].Xvhao = i + 0x11;
+                                    this.vcontrol3[i].Xvhao = i + 17;
                                 }
                                 else
                                 {
                                     this.vcontrol3[i].Xvhao = i + 9;
                                 }
-                                this.vcontrol3[i].Title = mvabst;
+                                this.vcontrol3[i].Title = title;
                                 this.vcontrol3[i].Progress = 0;
                                 this.vcontrol3[i].Picpath = "";
                                 this.vcontrol3[i].Visible = true;
@@ -861,19 +852,19 @@ namespace ArenaTool
                     string myxt = this.mxvh[this.tabindex] + "A";
                     string myxd = this.mxvh[this.tabindex];
                     string mybd = this.mxvh[this.tabindex] + "B";
-                    DataTable tablet = OleDbHelper.getTable("select * from video where type='" + sqlstr(myxt) + "' and loginname='" + sqlstr(commom.config.loginname) + "'");
-                    for (int indext = 0; indext < 0x20; indext++)
+                    DataTable tablet = OleDbHelper.getTable("select * from video where type='" + EscapeSqlValue(myxt) + "' and loginname='" + EscapeSqlValue(commom.config.loginname) + "'");
+                    for (int indext = 0; indext < this.vcontrol1.Length; indext++)
                     {
                         // Key "C" gives the titles "CA01" to "CA32" here, "C01" to "C32" in
                         // vcontrol2, and "CB01" to "CB16" in vcontrol3.
-                        string vabsstw = myxt + (indext + 1).ToString("d2");
-                        DataRow[] rowsw =  tablet.Select("title='" + vabsstw + "'");
-                        if (rowsw.Length != 0)
+                        string title = myxt + (indext + 1).ToString("d2");
+                        DataRow[] rows =  tablet.Select("title='" + title + "'");
+                        if (rows.Length != 0)
                         {
-                            DataRow dr = rowsw[0];
-                            vabsstw = dr["title"].ToString();
+                            DataRow dr = rows[0];
+                            title = dr["title"].ToString();
                             this.vcontrol1[indext].Xvhao = int.Parse(dr["xvhao"].ToString());
-                            this.vcontrol1[indext].Title = vabsstw;
+                            this.vcontrol1[indext].Title = title;
                             this.vcontrol1[indext].Progress = 0;
                             this.vcontrol1[indext].Visible = true;
                             this.vcontrol1[indext].Opacity = int.Parse(dr["opacity"].ToString());
@@ -885,59 +876,59 @@ namespace ArenaTool
                             // Each group restarts its placeholder Xvhao at 1. Xvhao alone does not
                             // tell which group a tile belongs to.
                             this.vcontrol1[indext].Xvhao = indext + 1;
-                            this.vcontrol1[indext].Title = vabsstw;
+                            this.vcontrol1[indext].Title = title;
                             this.vcontrol1[indext].Progress = 0;
                             this.vcontrol1[indext].Picpath = "";
                             this.vcontrol1[indext].Visible = true;
                         }
                     }
-                    DataTable table = OleDbHelper.getTable("select * from video where type='" + sqlstr(myxd) + "' and loginname='" + sqlstr(commom.config.loginname) + "'");
-                     for (int indexss = 0; indexss < 0x20; indexss++)
+                    DataTable table = OleDbHelper.getTable("select * from video where type='" + EscapeSqlValue(myxd) + "' and loginname='" + EscapeSqlValue(commom.config.loginname) + "'");
+                     for (int indexss = 0; indexss < this.vcontrol2.Length; indexss++)
                     {
-                        string vabsstObs = myxd + (indexss + 1).ToString("d2");
-                        DataRow[] rows = table.Select("title='" + vabsstObs + "'");
+                        string title = myxd + (indexss + 1).ToString("d2");
+                        DataRow[] rows = table.Select("title='" + title + "'");
                         if (rows.Length != 0)
                         {
-                            DataRow rowzrsdf = rows[0];
-                            vabsstObs = rowzrsdf["title"].ToString();
-                            this.vcontrol2[indexss].Xvhao = int.Parse(rowzrsdf["xvhao"].ToString());
-                            this.vcontrol2[indexss].Title = vabsstObs;
+                            DataRow dr = rows[0];
+                            title = dr["title"].ToString();
+                            this.vcontrol2[indexss].Xvhao = int.Parse(dr["xvhao"].ToString());
+                            this.vcontrol2[indexss].Title = title;
                             this.vcontrol2[indexss].Progress = 0;
                             this.vcontrol2[indexss].Visible = true;
-                            this.vcontrol2[indexss].Opacity = int.Parse(rowzrsdf["opacity"].ToString());
-                            this.vcontrol2[indexss].Picpath = rowzrsdf["picpath"].ToString();
+                            this.vcontrol2[indexss].Opacity = int.Parse(dr["opacity"].ToString());
+                            this.vcontrol2[indexss].Picpath = dr["picpath"].ToString();
                         }
                         else
                         {
                             this.vcontrol2[indexss].Opacity = 100;
                             this.vcontrol2[indexss].Xvhao = indexss + 1;
-                            this.vcontrol2[indexss].Title = vabsstObs;
+                            this.vcontrol2[indexss].Title = title;
                             this.vcontrol2[indexss].Progress = 0;
                             this.vcontrol2[indexss].Picpath = "";
                             this.vcontrol2[indexss].Visible = true;
                         }
                     }
-                    DataTable table2 = OleDbHelper.getTable("select * from video where type='" + sqlstr(mybd) + "' and loginname='" + sqlstr(commom.config.loginname) + "'");
-                    for (int i = 0; i < 0x10; i++)
+                    DataTable table2 = OleDbHelper.getTable("select * from video where type='" + EscapeSqlValue(mybd) + "' and loginname='" + EscapeSqlValue(commom.config.loginname) + "'");
+                    for (int i = 0; i < this.vcontrol3.Length; i++)
                     {
-                        string vabsstRw = mybd + (i + 1).ToString("d2");
-                        DataRow[] rows = table2.Select("title='" + vabsstRw + "'");
+                        string title = mybd + (i + 1).ToString("d2");
+                        DataRow[] rows = table2.Select("title='" + title + "'");
                         if (rows.Length != 0)
                         {
-                            DataRow uySD = rows[0];
-                            vabsstRw = uySD["title"].ToString();
-                            this.vcontrol3[i].Xvhao = int.Parse(uySD["xvhao"].ToString());
-                            this.vcontrol3[i].Title = vabsstRw;
+                            DataRow dr = rows[0];
+                            title = dr["title"].ToString();
+                            this.vcontrol3[i].Xvhao = int.Parse(dr["xvhao"].ToString());
+                            this.vcontrol3[i].Title = title;
                             this.vcontrol3[i].Progress = 0;
                             this.vcontrol3[i].Visible = true;
-                            this.vcontrol3[i].Opacity = int.Parse(uySD["opacity"].ToString());
-                            this.vcontrol3[i].Picpath = uySD["picpath"].ToString();
+                            this.vcontrol3[i].Opacity = int.Parse(dr["opacity"].ToString());
+                            this.vcontrol3[i].Picpath = dr["picpath"].ToString();
                         }
                         else
                         {
                             this.vcontrol3[i].Opacity = 100;
                             this.vcontrol3[i].Xvhao = i + 1;
-                            this.vcontrol3[i].Title = vabsstRw;
+                            this.vcontrol3[i].Title = title;
                             this.vcontrol3[i].Progress = 0;
                             this.vcontrol3[i].Picpath = "";
                             this.vcontrol3[i].Visible = true;
@@ -996,13 +987,13 @@ namespace ArenaTool
         private void videoClick(Control cl)
         {
             // cl must be a VideoControl, or the cast throws before anything is recorded.
-            VideoControl vttv = (VideoControl)cl;
-            this.selecttitle = vttv.Title;
+            VideoControl tile = (VideoControl)cl;
+            this.selecttitle = tile.Title;
             // selectindex is 0-based, so a tile with Xvhao 5 gives selectindex 4.
-            this.selectindex = vttv.Xvhao - 1;
+            this.selectindex = tile.Xvhao - 1;
             if (commom.config.hasdj)
             {
-                int since = 0;
+                int layer = 0;
                 // The tab decides the layer pair and the split point. Tabs below 12 use layers 4
                 // and 5, split at 9. Tab 12 uses layers 1 and 2, split at 17. Tabs 13 to 21 use
                 // layers 1 and 2, split at 9. Tabs above 21 send only titles below 9, to layer 1.
@@ -1010,10 +1001,10 @@ namespace ArenaTool
                 {
                     // The clip number is read from after the scene's dash. "3-12" gives 12, and
                     // "10-03" gives 3. A title with no number after its dash throws here.
-                    int vabt = int.Parse(this.selecttitle.Substring(this.selecttitle.IndexOf('-') + 1));
-                    if (vabt < 9)
+                    int number = int.Parse(this.selecttitle.Substring(this.selecttitle.IndexOf('-') + 1));
+                    if (number < 9)
                     {
-                        since = 4;
+                        layer = 4;
                         if (commom.config.serverIp.Replace(" ", "") != "")
                         {
                             string ipa = commom.config.serverIp.Replace(".", "") + commom.config.arenaOSCport;
@@ -1022,13 +1013,12 @@ namespace ArenaTool
                                 OSCManage.OnInstance().CreateClient(ipa, IPAddress.Parse(commom.config.serverIp), commom.config.arenaOSCport);
                                 commom.config.cshosc.Add(ipa);
                             }
-                            int newvabt = vabt;
-                            OSCManage.OnInstance().OSCSendMessage<float>(ipa, "/composition/layers/" + since.ToString() + "/clips/" + newvabt.ToString() + "/connect", 1f);
+                            OSCManage.OnInstance().OSCSendMessage<float>(ipa, "/composition/layers/" + layer.ToString() + "/clips/" + number.ToString() + "/connect", 1f);
                         }
                     }
                     else
                     {
-                        since = 5;
+                        layer = 5;
                         if (commom.config.serverIp.Replace(" ", "") != "")
                         {
                             string ipr = commom.config.serverIp.Replace(".", "") + commom.config.arenaOSCport;
@@ -1039,17 +1029,17 @@ namespace ArenaTool
                             }
                             // The second layer restarts its clip numbers at 1. Title "3-12"
                             // connects clip 4 on layer 5.
-                            int newvabt = vabt - 8;
-                            OSCManage.OnInstance().OSCSendMessage<float>(ipr, "/composition/layers/" + since.ToString() + "/clips/" + newvabt.ToString() + "/connect", 1f);
+                            int clip = number - 8;
+                            OSCManage.OnInstance().OSCSendMessage<float>(ipr, "/composition/layers/" + layer.ToString() + "/clips/" + clip.ToString() + "/connect", 1f);
                         }
                     }
                 }
                 else if (this.tabindex == 12)
                 {
-                    int vabt = int.Parse(this.selecttitle.Substring(2));
-                    if (vabt < 17)
+                    int number = int.Parse(this.selecttitle.Substring(2));
+                    if (number < 17)
                     {
-                        since = 1;
+                        layer = 1;
                         if (commom.config.serverIp.Replace(" ", "") != "")
                         {
                             string ipa = commom.config.serverIp.Replace(".", "") + commom.config.arenaOSCport;
@@ -1058,13 +1048,12 @@ namespace ArenaTool
                                 OSCManage.OnInstance().CreateClient(ipa, IPAddress.Parse(commom.config.serverIp), commom.config.arenaOSCport);
                                 commom.config.cshosc.Add(ipa);
                             }
-                            int newvabt = vabt;
-                            OSCManage.OnInstance().OSCSendMessage<float>(ipa, "/composition/layers/" + since.ToString() + "/clips/" + newvabt.ToString() + "/connect", 1f);
+                            OSCManage.OnInstance().OSCSendMessage<float>(ipa, "/composition/layers/" + layer.ToString() + "/clips/" + number.ToString() + "/connect", 1f);
                         }
                     }
                     else
                     {
-                        since = 2;
+                        layer = 2;
                         if (commom.config.serverIp.Replace(" ", "") != "")
                         {
                             string ipr = commom.config.serverIp.Replace(".", "") + commom.config.arenaOSCport;
@@ -1075,17 +1064,17 @@ namespace ArenaTool
                             }
                             // Tab 12 puts 16 clips on each layer, so "1-20" connects clip 4 on
                             // layer 2.
-                            int newvabt = vabt - 16;
-                            OSCManage.OnInstance().OSCSendMessage<float>(ipr, "/composition/layers/" + since.ToString() + "/clips/" + newvabt.ToString() + "/connect", 1f);
+                            int clip = number - 16;
+                            OSCManage.OnInstance().OSCSendMessage<float>(ipr, "/composition/layers/" + layer.ToString() + "/clips/" + clip.ToString() + "/connect", 1f);
                         }
                     }
                 }
                 else if (this.tabindex > 12 && this.tabindex < 22)
                 {
-                    int vabt = int.Parse(this.selecttitle.Substring(2));
-                    if (vabt < 9)
+                    int number = int.Parse(this.selecttitle.Substring(2));
+                    if (number < 9)
                     {
-                        since = 1;
+                        layer = 1;
                         if (commom.config.serverIp.Replace(" ", "") != "")
                         {
                             string ipa = commom.config.serverIp.Replace(".", "") + commom.config.arenaOSCport;
@@ -1094,13 +1083,12 @@ namespace ArenaTool
                                 OSCManage.OnInstance().CreateClient(ipa, IPAddress.Parse(commom.config.serverIp), commom.config.arenaOSCport);
                                 commom.config.cshosc.Add(ipa);
                             }
-                            int newvabt = vabt;
-                            OSCManage.OnInstance().OSCSendMessage<float>(ipa, "/composition/layers/" + since.ToString() + "/clips/" + newvabt.ToString() + "/connect", 1f);
+                            OSCManage.OnInstance().OSCSendMessage<float>(ipa, "/composition/layers/" + layer.ToString() + "/clips/" + number.ToString() + "/connect", 1f);
                         }
                     }
                     else
                     {
-                        since = 2;
+                        layer = 2;
                         if (commom.config.serverIp.Replace(" ", "") != "")
                         {
                             string ipr = commom.config.serverIp.Replace(".", "") + commom.config.arenaOSCport;
@@ -1110,19 +1098,19 @@ namespace ArenaTool
                                 commom.config.cshosc.Add(ipr);
                             }
                             // Title "C312" connects clip 4 on layer 2.
-                            int newvabt = vabt - 8;
-                            OSCManage.OnInstance().OSCSendMessage<float>(ipr, "/composition/layers/" + since.ToString() + "/clips/" + newvabt.ToString() + "/connect", 1f);
+                            int clip = number - 8;
+                            OSCManage.OnInstance().OSCSendMessage<float>(ipr, "/composition/layers/" + layer.ToString() + "/clips/" + clip.ToString() + "/connect", 1f);
                         }
                     }
                 }
                 else if (this.tabindex > 21)
                 {
-                    int vabt = int.Parse(this.selecttitle.Substring(2));
+                    int number = int.Parse(this.selecttitle.Substring(2));
                     // There is no second-layer branch here, so for these tabs a title of 9 or
                     // above sends nothing.
-                    if (vabt < 9)
+                    if (number < 9)
                     {
-                        since = 1;
+                        layer = 1;
                         if (commom.config.serverIp.Replace(" ", "") != "")
                         {
                             string ipa = commom.config.serverIp.Replace(".", "") + commom.config.arenaOSCport;
@@ -1131,8 +1119,7 @@ namespace ArenaTool
                                 OSCManage.OnInstance().CreateClient(ipa, IPAddress.Parse(commom.config.serverIp), commom.config.arenaOSCport);
                                 commom.config.cshosc.Add(ipa);
                             }
-                            int newvabt = vabt;
-                            OSCManage.OnInstance().OSCSendMessage<float>(ipa, "/composition/layers/" + since.ToString() + "/clips/" + newvabt.ToString() + "/connect", 1f);
+                            OSCManage.OnInstance().OSCSendMessage<float>(ipa, "/composition/layers/" + layer.ToString() + "/clips/" + number.ToString() + "/connect", 1f);
                         }
                     }
                 }
