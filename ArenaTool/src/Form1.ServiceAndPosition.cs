@@ -147,7 +147,7 @@ namespace ArenaTool
                         config.serverIp = iptextBox.Text;
                         serverConnect = true;
                         //可用容量
-                        this.label10.Text = this.label10.Text.Split(',')[0] + ",服务器剩余可用容量:" + freerl.ToString()+"G";
+                        this.label10.Text = this.label10.Text.Split(',')[0] + ",服务器剩余可用容量:" + freerl + "G";
                         // jiazai runs only after a reply with a non-empty ID, and only after
                         // serverIp and serverConnect have been set.
                         jiazai(iptextBox.Text);
@@ -319,7 +319,7 @@ namespace ArenaTool
                 // server.
                 decimal decims = (decimal)wTrackBar3.Value / 100;
                 label13.Text = decims.ToString("#0.0000");
-                decimal realvalue = (decimal)0.1 * decims;
+                decimal realvalue = 0.1m * decims;
                 textBox3.Text = decims.ToString("#0.0000");
                 if (config.serverIp.Replace(" ", "") != "")
                 {
@@ -346,7 +346,7 @@ namespace ArenaTool
                 label15.Text = decims.ToString("#0.0000");
                 // Position mapping: 0.2 × decims + 0.4. With decims 0.5 the value sent is 0.5. The
                 // 0..1 range of the text box maps to 0.4..0.6.
-                decimal realvalue = (decimal)0.2 * decims + (decimal)0.4;
+                decimal realvalue = 0.2m * decims + 0.4m;
                 textBox5.Text = decims.ToString("#0.0000");
                 if (config.serverIp.Replace(" ", "") != "")
                 {
@@ -370,7 +370,7 @@ namespace ArenaTool
             {
                 decimal decims = (decimal)wTrackBar5.Value / 100;
                 label17.Text = decims.ToString("#0.0000");
-                decimal realvalue = (decimal)0.2 * decims + (decimal)0.4;
+                decimal realvalue = 0.2m * decims + 0.4m;
                 textBox6.Text = decims.ToString("#0.0000");
                 if (config.serverIp.Replace(" ", "") != "")
                 {
@@ -410,31 +410,31 @@ namespace ArenaTool
             {
                 //每个矩阵缩放
                 decimal xsx1 = decimal.Parse(this.textBox3.Text);
-                decimal realvalue1 = (decimal)0.1 * xsx1;
+                decimal realvalue1 = 0.1m * xsx1;
                 decimal xsx2 = decimal.Parse(this.textBox13.Text);
-                decimal realvalue2 = (decimal)0.1 * xsx2;
+                decimal realvalue2 = 0.1m * xsx2;
                 decimal xsx3 = decimal.Parse(this.textBox18.Text);
-                decimal realvalue3 = (decimal)0.1 * xsx3;
+                decimal realvalue3 = 0.1m * xsx3;
                 decimal xsx4 = decimal.Parse(this.textBox23.Text);
-                decimal realvalue4 = (decimal)0.1 * xsx4;
+                decimal realvalue4 = 0.1m * xsx4;
                 //每个矩阵水平位置
                 decimal spwz1 = decimal.Parse(this.textBox5.Text);
-                decimal realvalue5 = (decimal)0.2 * spwz1 + (decimal)0.4;
+                decimal realvalue5 = 0.2m * spwz1 + 0.4m;
                 decimal spwz2 = decimal.Parse(this.textBox12.Text);
-                decimal realvalue6 = (decimal)0.2 * spwz2 + (decimal)0.4;
+                decimal realvalue6 = 0.2m * spwz2 + 0.4m;
                 decimal spwz3 = decimal.Parse(this.textBox17.Text);
-                decimal realvalue7 = (decimal)0.2 * spwz3 + (decimal)0.4;
+                decimal realvalue7 = 0.2m * spwz3 + 0.4m;
                 decimal spwz4 = decimal.Parse(this.textBox22.Text);
-                decimal realvalue8 = (decimal)0.2 * spwz4 + (decimal)0.4;
+                decimal realvalue8 = 0.2m * spwz4 + 0.4m;
                 //每个矩阵垂直位置
                 decimal czwz1 = decimal.Parse(this.textBox6.Text);
-                decimal realvalue9 = (decimal)0.2 * czwz1 + (decimal)0.4;
+                decimal realvalue9 = 0.2m * czwz1 + 0.4m;
                 decimal czwz2 = decimal.Parse(this.textBox11.Text);
-                decimal realvalue10 = (decimal)0.2 * czwz2 + (decimal)0.4;
+                decimal realvalue10 = 0.2m * czwz2 + 0.4m;
                 decimal czwz3 = decimal.Parse(this.textBox16.Text);
-                decimal realvalue11 = (decimal)0.2 * czwz3 + (decimal)0.4;
+                decimal realvalue11 = 0.2m * czwz3 + 0.4m;
                 decimal czwz4 = decimal.Parse(this.textBox21.Text);
-                decimal realvalue12 = (decimal)0.2 * czwz4 + (decimal)0.4;
+                decimal realvalue12 = 0.2m * czwz4 + 0.4m;
 
                 //矩阵宽度
                 int kd1 = this.wTrackBar6.Value;
@@ -506,7 +506,7 @@ namespace ArenaTool
         {
             try
             {
-                decimal i = decimal.Parse(value);
+                decimal.Parse(value);
                 //实际上已经转换成数字了，调用转换前的函数验证是否为数字就可以
                 return true;
             }
@@ -524,7 +524,7 @@ namespace ArenaTool
         {
             try
             {
-                int i = int.Parse(value);
+                int.Parse(value);
                 //实际上已经转换成数字了，调用转换前的函数验证是否为数字就可以
                 return true;
             }
@@ -591,7 +591,7 @@ namespace ArenaTool
                 fasongsj = false;
                 wTrackBar3.Value = (int)decims;
 
-                decimal realvalue = (decimal)0.1 * points;
+                decimal realvalue = 0.1m * points;
 
 
                 if (config.serverIp.Replace(" ", "") != "")
@@ -638,7 +638,7 @@ namespace ArenaTool
                 fasongsj = false;
                 wTrackBar22.Value = (int)decims;
 
-                decimal realvalue = (decimal)0.1 * points;
+                decimal realvalue = 0.1m * points;
 
 
                 // The four groups map to layers 6, 7, 8 and 9 in turn. Group 2 always addresses
@@ -671,7 +671,7 @@ namespace ArenaTool
                 fasongsj = false;
                 wTrackBar27.Value = (int)decims;
 
-                decimal realvalue = (decimal)0.1 * points;
+                decimal realvalue = 0.1m * points;
 
 
                 sendoscToServer("/composition/layers/8/video/effects/transform/scale", (float)realvalue);
@@ -701,7 +701,7 @@ namespace ArenaTool
 
                 fasongsj = false;
                 wTrackBar32.Value = (int)decims;
-                decimal realvalue = (decimal)0.1 * points;
+                decimal realvalue = 0.1m * points;
                 sendoscToServer("/composition/layers/9/video/effects/transform/scale", (float)realvalue);
                 textBox22.Focus();
                 fasongsj = true;
@@ -730,7 +730,7 @@ namespace ArenaTool
                 // from parsing the text again.
                 decimal decims = points * 100;
                 wTrackBar4.Value = (int)decims;
-                decimal realvalue = (decimal)0.2 * points + (decimal)0.4;
+                decimal realvalue = 0.2m * points + 0.4m;
 
 
                 if (config.serverIp.Replace(" ", "") != "")
@@ -771,7 +771,7 @@ namespace ArenaTool
                 fasongsj = false;
                 decimal decims = points * 100;
                 wTrackBar21.Value = (int)decims;
-                decimal realvalue = (decimal)0.2 * points + (decimal)0.4;
+                decimal realvalue = 0.2m * points + 0.4m;
 
 
                 sendoscToServer("/composition/layers/7/video/effects/transform/positionx", (float)realvalue);
@@ -800,7 +800,7 @@ namespace ArenaTool
                 fasongsj = false;
                 decimal decims = points * 100;
                 wTrackBar26.Value = (int)decims;
-                decimal realvalue = (decimal)0.2 * points + (decimal)0.4;
+                decimal realvalue = 0.2m * points + 0.4m;
 
 
                 sendoscToServer("/composition/layers/8/video/effects/transform/positionx", (float)realvalue);
@@ -829,7 +829,7 @@ namespace ArenaTool
                 fasongsj = false;
                 decimal decims = points * 100;
                 wTrackBar31.Value = (int)decims;
-                decimal realvalue = (decimal)0.2 * points + (decimal)0.4;
+                decimal realvalue = 0.2m * points + 0.4m;
 
                 sendoscToServer("/composition/layers/9/video/effects/transform/positionx", (float)realvalue);
                 textBox21.Focus();
@@ -857,7 +857,7 @@ namespace ArenaTool
                 fasongsj = false;
                 decimal decims = points * 100;
                 wTrackBar5.Value = (int)decims;
-                decimal realvalue = (decimal)0.2 * points + (decimal)0.4;
+                decimal realvalue = 0.2m * points + 0.4m;
 
 
                 if (config.serverIp.Replace(" ", "") != "")
@@ -898,7 +898,7 @@ namespace ArenaTool
                 fasongsj = false;
                 decimal decims = points * 100;
                 wTrackBar20.Value = (int)decims;
-                decimal realvalue = (decimal)0.2 * points + (decimal)0.4;
+                decimal realvalue = 0.2m * points + 0.4m;
 
 
                 sendoscToServer("/composition/layers/7/video/effects/transform/positiony", (float)realvalue);
@@ -927,7 +927,7 @@ namespace ArenaTool
                 fasongsj = false;
                 decimal decims = points * 100;
                 wTrackBar25.Value = (int)decims;
-                decimal realvalue = (decimal)0.2 * points + (decimal)0.4;
+                decimal realvalue = 0.2m * points + 0.4m;
 
 
                 sendoscToServer("/composition/layers/8/video/effects/transform/positiony", (float)realvalue);
@@ -956,7 +956,7 @@ namespace ArenaTool
                 fasongsj = false;
                 decimal decims = points * 100;
                 wTrackBar30.Value = (int)decims;
-                decimal realvalue = (decimal)0.2 * points + (decimal)0.4;
+                decimal realvalue = 0.2m * points + 0.4m;
 
                 sendoscToServer("/composition/layers/9/video/effects/transform/positiony", (float)realvalue);
                 textBox20.Focus();

@@ -51,9 +51,7 @@ namespace ArenaTool
         float value_send = (float)wTrackBar2.Value / 100;
         //发送OSC消息
         ArenaTool.oscFile.OSCManage.OnInstance().OSCSendMessage<float>(key11, "/soundcontrol", value_send);
-        // A null login name becomes an empty name, and each single quote is doubled so the name
-        // stays inside the quoted SQL literal.
-        string loginname = (ArenaTool.commom.config.loginname ?? "").Replace("'", "''");
+        string loginname = EscapeSqlValue(ArenaTool.commom.config.loginname);
         // One row per loginname is kept: an existing row has its gain updated, otherwise a new row
         // is inserted.
         if (ArenaTool.commom.OleDbHelper.getCount("select count(*) from param where loginname='" + loginname + "'") > 0)
@@ -215,30 +213,30 @@ namespace ArenaTool
       }
     }
     /// <summary>
-    /// Despite the local name, this sets layer 7 height (scaleh) and moves wTrackBar18.
+    /// Sets layer 7 height (scaleh) and moves wTrackBar18.
     /// </summary>
     private void press52() //发送七通道的高度数值
     {
-      string scalew = textBox9.Text;
-      if (IsInt(scalew) == true)
+      string scaleh = textBox9.Text;
+      if (IsInt(scaleh) == true)
       {
-        int scalew2 = int.Parse(scalew);
-        if (scalew2 < 0)
+        int scaleh2 = int.Parse(scaleh);
+        if (scaleh2 < 0)
         {
           textBox9.Text = "0";
-          scalew2 = 0;
+          scaleh2 = 0;
         }
-        if (scalew2 > 200)
+        if (scaleh2 > 200)
         {
           textBox9.Text = "200";
-          scalew2 = 200;
+          scaleh2 = 200;
         }
         // The flag is cleared so that setting wTrackBar18 below does not trigger a second send
         // from its ValueChanged handler.
         fasongsj = false;
-        this.wTrackBar18.Value = scalew2;
+        this.wTrackBar18.Value = scaleh2;
         //发送消息到雅娜色  scaleh    
-        float value_send = (float)scalew2/1000;
+        float value_send = (float)scaleh2/1000;
         sendoscToServer("/composition/layers/7/video/effects/transform/scaleh", value_send);
         textBox13.Focus();
         fasongsj = true;
@@ -451,7 +449,7 @@ namespace ArenaTool
         textBox13.Text = value_catch.ToString("#0.0000");  //保留4位小数
         // The slider is shown as value/100 and sent as a tenth of that, so 100 shows "1.0000" and
         // sends 0.1.
-        decimal value_send = (decimal)0.1 * value_catch;
+        decimal value_send = 0.1m * value_catch;
 
         sendoscToServer("/composition/layers/7/video/effects/transform/scale", (float)value_send);
       }
@@ -464,7 +462,7 @@ namespace ArenaTool
         decimal value_catch2 = (decimal)wTrackBar21.Value/100;
         // The position maps value/100 into 0.4..0.6, so 0 sends 0.4, 50 sends 0.5 and 100 sends
         // 0.6. The text box shows value/100, not the value that is sent.
-        decimal value_send = (decimal)0.2 * value_catch2 + (decimal)0.4; //发送的值
+        decimal value_send = 0.2m * value_catch2 + 0.4m; //发送的值
         textBox12.Text = value_catch2.ToString("#0.0000");  //保留4位小数  
         //发送消息到雅娜色
         sendoscToServer("/composition/layers/7/video/effects/transform/positionx", (float)value_send);
@@ -476,7 +474,7 @@ namespace ArenaTool
       if (this.fasongsj == true)
       {
         decimal value_catch2 = (decimal)wTrackBar20.Value/100;
-        decimal value_send = (decimal)0.2 * value_catch2 + (decimal)0.4; //发送的值
+        decimal value_send = 0.2m * value_catch2 + 0.4m; //发送的值
         textBox11.Text = value_catch2.ToString("#0.0000");  //保留4位小数
         //发送消息到雅娜色
         sendoscToServer("/composition/layers/7/video/effects/transform/positiony", (float)value_send);
@@ -513,7 +511,7 @@ namespace ArenaTool
       {
         decimal value_catch = (decimal)wTrackBar27.Value/100;
         textBox18.Text = value_catch.ToString("#0.0000");  //保留4位小数
-        decimal value_send = (decimal)0.1 * value_catch;
+        decimal value_send = 0.1m * value_catch;
 
         sendoscToServer("/composition/layers/8/video/effects/transform/scale", (float)value_send);
       }
@@ -525,7 +523,7 @@ namespace ArenaTool
       {
         decimal value_catch = (decimal)wTrackBar32.Value/100;
         textBox23.Text = value_catch.ToString("#0.0000");  //保留4位小数
-        decimal value_send = (decimal)0.1 * value_catch;
+        decimal value_send = 0.1m * value_catch;
 
         sendoscToServer("/composition/layers/9/video/effects/transform/scale", (float)value_send);
       }
@@ -536,7 +534,7 @@ namespace ArenaTool
       if (this.fasongsj == true)
       {
         decimal value_catch2 = (decimal)wTrackBar26.Value/100;
-        decimal value_send = (decimal)0.2 * value_catch2 + (decimal)0.4; //发送的值
+        decimal value_send = 0.2m * value_catch2 + 0.4m; //发送的值
         textBox17.Text = value_catch2.ToString("#0.0000");  //保留4位小数  
         //发送消息到雅娜色
         sendoscToServer("/composition/layers/8/video/effects/transform/positionx", (float)value_send);
@@ -548,7 +546,7 @@ namespace ArenaTool
       if (this.fasongsj == true)
       {
         decimal value_catch2 = (decimal)wTrackBar31.Value/100;
-        decimal value_send = (decimal)0.2 * value_catch2 + (decimal)0.4; //发送的值
+        decimal value_send = 0.2m * value_catch2 + 0.4m; //发送的值
         textBox22.Text = value_catch2.ToString("#0.0000");  //保留4位小数  
         //发送消息到雅娜色
         sendoscToServer("/composition/layers/9/video/effects/transform/positionx", (float)value_send);
@@ -560,7 +558,7 @@ namespace ArenaTool
       if (this.fasongsj == true)
       {
         decimal value_catch2 = (decimal)wTrackBar25.Value/100;
-        decimal value_send = (decimal)0.2 * value_catch2 + (decimal)0.4; //发送的值
+        decimal value_send = 0.2m * value_catch2 + 0.4m; //发送的值
         textBox16.Text = value_catch2.ToString("#0.0000");  //保留4位小数
         //发送消息到雅娜色
         sendoscToServer("/composition/layers/8/video/effects/transform/positiony", (float)value_send);
@@ -572,7 +570,7 @@ namespace ArenaTool
       if (this.fasongsj == true)
       {
         decimal value_catch2 = (decimal)wTrackBar30.Value/100;
-        decimal value_send = (decimal)0.2 * value_catch2 + (decimal)0.4; //发送的值
+        decimal value_send = 0.2m * value_catch2 + 0.4m; //发送的值
         textBox21.Text = value_catch2.ToString("#0.0000");  //保留4位小数
         //发送消息到雅娜色
         sendoscToServer("/composition/layers/9/video/effects/transform/positiony", (float)value_send);
