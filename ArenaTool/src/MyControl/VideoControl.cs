@@ -227,17 +227,17 @@ namespace ArenaTool.MyControl
                 // layer 2 first.
                 if (Title.Length == 4 && !Title.Contains("-"))
                 {
-                    OSCManage.OnInstance().OSCSendMessage(onlyindex, "/composition/layers/3/clips/" + _xvhao + "/video/opacity", (float)opacityval);
+                    OSCManage.OnInstance().OSCSendMessage(onlyindex, "/composition/layers/3/clips/" + _xvhao + "/video/opacity", opacityval);
                     return;
                 }
                 if (Title.Length == 3)
                 {
-                    OSCManage.OnInstance().OSCSendMessage(onlyindex, "/composition/layers/2/clips/" + _xvhao + "/video/opacity", (float)opacityval);
+                    OSCManage.OnInstance().OSCSendMessage(onlyindex, "/composition/layers/2/clips/" + _xvhao + "/video/opacity", opacityval);
                     return;
                 }
                 if (Title.Contains("-"))
                 {
-                    OSCManage.OnInstance().OSCSendMessage(onlyindex, "/composition/layers/1/clips/" + _xvhao + "/video/opacity", (float)opacityval);
+                    OSCManage.OnInstance().OSCSendMessage(onlyindex, "/composition/layers/1/clips/" + _xvhao + "/video/opacity", opacityval);
                     return;
                 } 
             }

@@ -170,7 +170,7 @@ namespace ArenaTool.commom
 
                     comm.CommandType = CommandType.Text;
 
-                    comm.CommandText = sqlstr.ToString();
+                    comm.CommandText = sqlstr;
                     comm.Parameters.Clear();
                     comm.Parameters.AddRange(parameters);
 
@@ -192,7 +192,7 @@ namespace ArenaTool.commom
                 {
                     openConnection();
                     comm.CommandType = CommandType.Text;
-                    comm.CommandText = sqlstr.ToString();
+                    comm.CommandText = sqlstr;
                     // ExecuteScalar gives null when no row comes back and DBNull when the first
                     // column is null, so callers must handle both.
                     myobj = comm.ExecuteScalar();
@@ -220,7 +220,7 @@ namespace ArenaTool.commom
                 {
                     openConnection();//打开连接
                     comm.CommandType = CommandType.Text;//命令类型
-                    comm.CommandText = sqlstr.ToString();//命令文本
+                    comm.CommandText = sqlstr;//命令文本
                     comm.Parameters.Clear();
                     comm.Parameters.AddRange(parameters);
                     // Returns the number of rows changed by UPDATE, INSERT or DELETE.
@@ -258,7 +258,7 @@ namespace ArenaTool.commom
             string line;
             while ((line = r.ReadLine()) != null)
             {
-                list.Add(line.ToString());
+                list.Add(line);
             }
             r.Close();
             return list;
@@ -328,7 +328,7 @@ namespace ArenaTool.commom
             string line;
             while ((line = r.ReadLine()) != null)
             {
-                list.Add(line.ToString());
+                list.Add(line);
             }
             r.Close();
             return list;
